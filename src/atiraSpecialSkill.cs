@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// All Unity callbacks here are empty, so the component has no runtime effect.
+/// </summary>
+[Serializable]
+public class atiraSpecialSkill : MonoBehaviour
+{
+    public atiraSpecialSkill()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using Boo;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using UnityEngine;
+using UnityEngine.UI;
+[System.Serializable]
+public class barraVidaScan : MonoBehaviour
+{
+	public GameObject[] inimigo;
+	public bool flag;
+
+	/// <summary>
+	/// Loops until at least one "enemyColiseum" object exists. This runs inside Start, so the frame
+	/// does not advance while it waits.
+	/// </summary>
+	public virtual void Start()
+	{
+		while (inimigo.Length < 1)
+		{
+			inimigo = GameObject.FindGameObjectsWithTag("enemyColiseum");
+			flag = true;
+			// The maximum comes from mainB.maxHPColiseum, although the log prints
+			// main.maxHPColiseum.
+			if ((UnityEngine.Object)inimigo[0] != (UnityEngine.Object)null)
+			{
+				Debug.Log(main.maxHPColiseum);
+				((Slider)gameObject.GetComponent(typeof(Slider))).maxValue = (float)mainB.maxHPColiseum;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Only the first enemy found is tracked. Once it is destroyed the bar stops updating and keeps
+	/// its last value.
+	/// </summary>
+	public virtual void FixedUpdate()
+	{
+		if (flag)
+		{
+			if (!((UnityEngine.Object)inimigo[0] != (UnityEngine.Object)null))
+			{
+				return;
+			}
+			((Slider)gameObject.GetComponent(typeof(Slider))).value = (float)((Enemy)inimigo[0].gameObject.GetComponent(typeof(Enemy))).HP;
+			((Slider)gameObject.GetComponent(typeof(Slider))).maxValue = (float)mainB.maxHPColiseum;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

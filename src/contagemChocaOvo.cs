@@ -1,0 +1,54 @@
+using UnityEngine;
+
+[System.Serializable]
+public class contagemChocaOvo : MonoBehaviour{
+	public bool hab1;
+	public bool hab2;
+	public bool segundo;
+	public bool minuto;
+	public GameObject habitat;
+	public Vector3 pos;
+
+
+	public void Start ()
+	{
+		pos = this.gameObject.transform.position;
+	
+	}
+	
+	public void FixedUpdate ()
+	{
+		if (hab1) {
+			if (segundo)
+				this.gameObject.GetComponent<numeroAutomatico> ().numero = habitat.gameObject.GetComponent<Habitat1> ().tempoRestanteChocar % 60;
+			if (minuto)
+				this.gameObject.GetComponent<numeroAutomatico> ().numero = habitat.gameObject.GetComponent<Habitat1> ().tempoRestanteChocar / 60;
+			// At zero the digit is moved to y = 100, off screen. Otherwise it returns to the
+			// position saved in Start.
+			if (habitat.gameObject.GetComponent<Habitat1> ().tempoRestanteChocar <= 0) {
+				int z = 100;
+				var aa = this.gameObject.transform.position;
+				float y;
+				aa.y = y = z;
+				this.gameObject.transform.position = aa;
+			} else
+				this.gameObject.transform.position = pos;
+		}
+		
+		
+		if (hab2) {
+			if (segundo)
+				this.gameObject.GetComponent<numeroAutomatico> ().numero = habitat.gameObject.GetComponent<Habitat2> ().tempoRestanteChocar % 60;
+			if (minuto)
+				this.gameObject.GetComponent<numeroAutomatico> ().numero = habitat.gameObject.GetComponent<Habitat2> ().tempoRestanteChocar / 60;
+			if (habitat.gameObject.GetComponent<Habitat2> ().tempoRestanteChocar <= 0) {
+				int z = 100;
+				var aa = this.gameObject.transform.position;
+				float y;
+				aa.y = y = z;
+				this.gameObject.transform.position = aa;
+			} else
+				this.gameObject.transform.position = pos;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+[System.Serializable]
+public class medalhasNewInterface : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}

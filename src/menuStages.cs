@@ -1,0 +1,16 @@
+using UnityEngine;
+[System.Serializable]
+public class menuStages : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,114 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class novoOvoBlack : UnityEngine.MonoBehaviour
+{
+    public GameObject Camera;
+    public novoOvoBlack()
+    {
+    }
+    public virtual void Start()
+    {
+    }
+    public virtual void FixedUpdate()
+    {
+    }
+    public virtual void OnMouseDown()
+    {
+        // Nothing happens without at least one "ovoBlack" in stock. With a count but no habitat
+        // chosen (neither 1 nor 2), the egg is still consumed further down.
+        if (UnityEngine.PlayerPrefs.GetInt("ovoBlack") > 0) 
+        {
+            if (mainPen.habitatEscolhido == 1) 
+            {
+                // Slot suffix 1 writes every stat key for habitat 1. The same list with suffix 2
+                // follows for habitat 2, so a new key must be added to both.
+                UnityEngine.PlayerPrefs.SetInt("dna1", 0);
+                UnityEngine.PlayerPrefs.SetInt("possuiMedalhas1", 0);
+                UnityEngine.PlayerPrefs.SetString("nome1", "Blackmon");
+                UnityEngine.PlayerPrefs.SetFloat("fome1", 10);
+                UnityEngine.PlayerPrefs.SetFloat("coco1", 1);
+                UnityEngine.PlayerPrefs.SetFloat("alegria1", 50);
+                UnityEngine.PlayerPrefs.SetFloat("sono1", 1);
+                UnityEngine.PlayerPrefs.SetFloat("vida1", 100);
+                UnityEngine.PlayerPrefs.SetInt("idade1", 1);
+                UnityEngine.PlayerPrefs.SetString("estagio1", "bebe");
+                UnityEngine.PlayerPrefs.SetInt("power1", 1);
+                UnityEngine.PlayerPrefs.SetInt("speed1", 1);
+                UnityEngine.PlayerPrefs.SetInt("acc1", 1);
+                UnityEngine.PlayerPrefs.SetInt("stamina1", 1);
+                UnityEngine.PlayerPrefs.SetInt("hp1", 10);
+                UnityEngine.PlayerPrefs.SetInt("level1", 1);
+                UnityEngine.PlayerPrefs.SetInt("TRpoints1", 0);
+                UnityEngine.PlayerPrefs.SetString("atributo1", "fogo");
+                UnityEngine.PlayerPrefs.SetString("tiro11", "normal");
+                UnityEngine.PlayerPrefs.SetString("tiro21", "e.triplo");
+                UnityEngine.PlayerPrefs.SetInt("bmGauge1", 0);
+                UnityEngine.PlayerPrefs.SetInt("habitat1Ocupado", 1);
+                // Clearing the choice here also keeps the habitat 2 block below from running in
+                // the same click.
+                mainPen.habitatEscolhido = 0;
+                int b = 0;
+                Vector3 i = this.Camera.transform.position;
+                i.y = b;
+                this.Camera.transform.position = i;
+                UnityEngine.PlayerPrefs.SetInt("habitat1ovoChocando", 1);
+                // The time is stored as a culture-formatted string and parsed back straight away.
+                // Habitat1 then uses the same value that a later session will read.
+                UnityEngine.PlayerPrefs.SetString("habitat1ovoTempo", System.DateTime.Now.ToString());
+                Habitat1.tempoInicial = System.DateTime.Parse(UnityEngine.PlayerPrefs.GetString("habitat1ovoTempo"));
+                Habitat1.corOvo = "preto";
+                UnityEngine.PlayerPrefs.SetString("corOvoHab1", "preto");
+                UnityEngine.PlayerPrefs.SetInt("minerJob1", 1);
+                UnityEngine.PlayerPrefs.SetInt("explorerJob1", 1);
+                UnityEngine.PlayerPrefs.SetInt("hackerJob1", 1);
+                UnityEngine.PlayerPrefs.SetString("specialSkill1", "bolhas");
+            }
+            if (mainPen.habitatEscolhido == 2) 
+            {
+                UnityEngine.PlayerPrefs.SetInt("dna2", 0);
+                UnityEngine.PlayerPrefs.SetInt("possuiMedalhas2", 0);
+                UnityEngine.PlayerPrefs.SetString("nome2", "Blackmon");
+                UnityEngine.PlayerPrefs.SetFloat("fome2", 10);
+                UnityEngine.PlayerPrefs.SetFloat("coco2", 1);
+                UnityEngine.PlayerPrefs.SetFloat("alegria2", 50);
+                UnityEngine.PlayerPrefs.SetFloat("sono2", 1);
+                UnityEngine.PlayerPrefs.SetFloat("vida2", 100);
+                UnityEngine.PlayerPrefs.SetInt("idade2", 1);
+                UnityEngine.PlayerPrefs.SetString("estagio2", "bebe");
+                UnityEngine.PlayerPrefs.SetInt("power2", 1);
+                UnityEngine.PlayerPrefs.SetInt("speed2", 1);
+                UnityEngine.PlayerPrefs.SetInt("acc2", 1);
+                UnityEngine.PlayerPrefs.SetInt("stamina2", 1);
+                UnityEngine.PlayerPrefs.SetInt("hp2", 10);
+                UnityEngine.PlayerPrefs.SetInt("level2", 1);
+                UnityEngine.PlayerPrefs.SetInt("bmGauge2", 0);
+                UnityEngine.PlayerPrefs.SetInt("TRpoints2", 0);
+                UnityEngine.PlayerPrefs.SetString("atributo2", "fogo");
+                UnityEngine.PlayerPrefs.SetString("tiro12", "normal");
+                UnityEngine.PlayerPrefs.SetString("tiro22", "e.triplo");
+                UnityEngine.PlayerPrefs.SetInt("habitat2Ocupado", 1);
+                mainPen.habitatEscolhido = 0;
+                int k = 0;
+                Vector3 t = this.Camera.transform.position;
+                t.y = k;
+                this.Camera.transform.position = t;
+                UnityEngine.PlayerPrefs.SetInt("habitat2ovoChocando", 1);
+                UnityEngine.PlayerPrefs.SetString("habitat2ovoTempo", System.DateTime.Now.ToString());
+                Habitat2.tempoInicial = System.DateTime.Parse(UnityEngine.PlayerPrefs.GetString("habitat2ovoTempo"));
+                Habitat2.corOvo = "preto";
+                UnityEngine.PlayerPrefs.SetString("corOvoHab2", "preto");
+                UnityEngine.PlayerPrefs.SetInt("minerJob2", 1);
+                UnityEngine.PlayerPrefs.SetInt("explorerJob2", 1);
+                UnityEngine.PlayerPrefs.SetInt("hackerJob2", 1);
+                UnityEngine.PlayerPrefs.SetString("specialSkill2", "bolhas");
+            }
+            // Spends one egg and refreshes item counts after either habitat is filled.
+            main.adicaoInt("ovoBlack", -1);
+            this.StartCoroutine(main.recalculaItens());
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}
