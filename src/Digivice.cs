@@ -301,6 +301,7 @@ public string nomeB;
        // A new egg always goes into slot 0, so the name lookup below reads the "nome" key just
        // written.
        main.digimonNum = (int)0;  
+       main.Load();
 
        PlayerPrefs.SetInt("minerJob",(int)1);  
        PlayerPrefs.SetInt("explorerJob",(int)1);  

@@ -191,6 +191,7 @@ public class Habitat0 : MonoBehaviour
 		if(PlayerPrefs.GetInt("habitat0dormindo") == 0)
 		{
 			main.digimonNum = 0;
+			main.Load();
 			Application.LoadLevel(2);
 		}
 	}

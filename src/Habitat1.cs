@@ -260,6 +260,7 @@ public class Habitat1 : MonoBehaviour {
 
 		}else if (PlayerPrefs.GetInt("habitat1ovoChocando") == 0 && PlayerPrefs.GetInt("habitat1dormindo") == 0) {//caso o habitat tenha o ovo ou digimon
 			main.digimonNum = 1;
+			main.Load();
 			Application.LoadLevel(2); //PerfilDigimon
 		}
 	}

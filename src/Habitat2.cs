@@ -267,6 +267,7 @@ public class Habitat2 : MonoBehaviour {
 		if (PlayerPrefs.GetInt("habitat2ovoChocando")==0 && PlayerPrefs.GetInt("habitat2dormindo")==0)
 		{
 			main.digimonNum=2;
+			main.Load();
 			Application.LoadLevel(2);
 		}
 	}

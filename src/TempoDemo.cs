@@ -26,7 +26,7 @@ public void Update (){
 public  void finale(){ //codigo adicionado para acabar o gavanho no final da demo. (20 minutos);
 	
 	// Clears the saved-game flag before returning to scene 3.
-	PlayerPrefs.SetInt("jogoSalvo",0);
+	PlayerPrefs.SetInt("jogoSalvo1",0);
 	
 	Application.LoadLevel(3);
 	

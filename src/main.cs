@@ -199,10 +199,58 @@ public class main : MonoBehaviour
     public static void Save()
     {
         PlayerPrefs.SetInt("jogoSalvo", 1);
+        if (digimonNum == 0)
+        {
+            PlayerPrefs.SetInt("power", power);
+            PlayerPrefs.SetInt("speed", speed);
+            PlayerPrefs.SetInt("acc", acc);
+            PlayerPrefs.SetInt("hp", hp);
+            PlayerPrefs.SetInt("stamina", stamina);
+        }
+        if (digimonNum == 1)
+        {
+            PlayerPrefs.SetInt("power1", power);
+            PlayerPrefs.SetInt("speed1", speed);
+            PlayerPrefs.SetInt("acc1", acc);
+            PlayerPrefs.SetInt("hp1", hp);
+            PlayerPrefs.SetInt("stamina1", stamina);
+        }
+        if (digimonNum == 2)
+        {
+            PlayerPrefs.SetInt("power2", power);
+            PlayerPrefs.SetInt("speed2", speed);
+            PlayerPrefs.SetInt("acc2", acc);
+            PlayerPrefs.SetInt("hp2", hp);
+            PlayerPrefs.SetInt("stamina2", stamina);
+        }
     }
 
     public static void Load()
     {
+        if (digimonNum == 0)
+        {
+            power = PlayerPrefs.GetInt("power");
+            speed = PlayerPrefs.GetInt("speed");
+            acc = PlayerPrefs.GetInt("acc");
+            hp = PlayerPrefs.GetInt("hp");
+            stamina = PlayerPrefs.GetInt("stamina");
+        }
+        if (digimonNum == 1)
+        {
+            power = PlayerPrefs.GetInt("power1");
+            speed = PlayerPrefs.GetInt("speed1");
+            acc = PlayerPrefs.GetInt("acc1");
+            hp = PlayerPrefs.GetInt("hp1");
+            stamina = PlayerPrefs.GetInt("stamina1");
+        }
+        if (digimonNum == 2)
+        {
+            power = PlayerPrefs.GetInt("power2");
+            speed = PlayerPrefs.GetInt("speed2");
+            acc = PlayerPrefs.GetInt("acc2");
+            hp = PlayerPrefs.GetInt("hp2");
+            stamina = PlayerPrefs.GetInt("stamina2");
+        }
     }
 
     /// <summary>
