@@ -144,6 +144,11 @@ public void Update (){
 	}	
 }
 
+public void OnMouseDown (){
+	somebotao = true;
+	ComecaJogo();
+}
+
 /// <summary>
 /// Moves the back button to x 6.41, starts the training and brings the shoot button in at (6.25,
 /// 2.37).

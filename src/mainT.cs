@@ -67,8 +67,7 @@ if(startTreinamento == false)
 		Barra.transform.position = new Vector3(x,Barra.transform.position.y,Barra.transform.position.z);
 
 	}
-// A full gauge ends the training and gives +3 to the stat named by treinoEscolhido. Note that the
-// match uses treinoEscolhido, not TreinamentoSelecionado.
+// A full gauge ends the training and gives +3 to the stat named by TreinamentoSelecionado.
 if(	BarraGauge.transform.localScale.x >= 8.3f)
 	{
 	
@@ -84,7 +83,7 @@ if(	BarraGauge.transform.localScale.x >= 8.3f)
 		Botaotiro.transform.position = new Vector3(botaoX ,Botaotiro.transform.position.y,Botaotiro.transform.position.z);
 
 		
-		if(treinoEscolhido =="Power")
+		if(TreinamentoSelecionado =="Power")
 		{
 				main.power = main.power +3;
 				
@@ -92,7 +91,7 @@ if(	BarraGauge.transform.localScale.x >= 8.3f)
 				
 		}
 		
-		if(treinoEscolhido =="Speed")
+		if(TreinamentoSelecionado =="Speed")
 		{
 				main.speed = main.speed +3;
 				
@@ -101,7 +100,7 @@ if(	BarraGauge.transform.localScale.x >= 8.3f)
 		}
 		
 		
-		if(treinoEscolhido =="Acc")
+		if(TreinamentoSelecionado =="Acc")
 		{
 				main.acc = main.acc +3;
 				
@@ -110,7 +109,7 @@ if(	BarraGauge.transform.localScale.x >= 8.3f)
 		}
 		
 		
-		if(treinoEscolhido =="Hp")
+		if(TreinamentoSelecionado =="Hp")
 		{
 				main.hp = main.hp +3;
 				
@@ -118,7 +117,7 @@ if(	BarraGauge.transform.localScale.x >= 8.3f)
 				
 		}
 		
-		if(treinoEscolhido =="Stamina")
+		if(TreinamentoSelecionado =="Stamina")
 		{
 				main.stamina = main.stamina +3;
 				
@@ -147,7 +146,7 @@ if(	BarraGauge.transform.localScale.x >= 8.3f)
 		Botaotiro.transform.position = new Vector3(botaoX ,Botaotiro.transform.position.y,Botaotiro.transform.position.z);
 
 		
-		if(treinoEscolhido =="Power")
+		if(TreinamentoSelecionado =="Power")
 		{
 				main.power++;
 			
@@ -155,7 +154,7 @@ if(	BarraGauge.transform.localScale.x >= 8.3f)
 				
 		}
 		
-		if(treinoEscolhido =="Speed")
+		if(TreinamentoSelecionado =="Speed")
 		{
 				main.speed++;
 			
@@ -164,7 +163,7 @@ if(	BarraGauge.transform.localScale.x >= 8.3f)
 		}
 		
 		
-		if(treinoEscolhido =="Acc")
+		if(TreinamentoSelecionado =="Acc")
 		{
 				main.acc++;
 			
@@ -173,7 +172,7 @@ if(	BarraGauge.transform.localScale.x >= 8.3f)
 		}
 		
 		
-		if(treinoEscolhido =="Hp")
+		if(TreinamentoSelecionado =="Hp")
 		{
 				main.hp++;
 			
@@ -181,7 +180,7 @@ if(	BarraGauge.transform.localScale.x >= 8.3f)
 				
 		}
 		
-		if(treinoEscolhido =="Stamina")
+		if(TreinamentoSelecionado =="Stamina")
 		{
 				main.stamina++;
 			
