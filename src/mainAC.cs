@@ -37,14 +37,13 @@ public void Update (){
 	Debug.Log(tiros);
 	Debug.Log(pontosAC);
 	
-	// Once 30 points are reached, fewer shots earn more: up to 30 shots gives 4, 36 to 40 gives 3,
-	// 41 to 45 gives 2, over 45 gives 1. Between 31 and 35 shots the value is left unchanged. The
-	// check and Save run again every frame.
+	// Once 30 points are reached, fewer shots earn more: up to 35 shots gives 4, 36 to 40 gives 3,
+	// 41 to 45 gives 2, over 45 gives 1. The check and Save run again every frame.
 	if(pontosAC >=30) //se os pontosAC passarem de 30. Ou seja, o usuario atingiu o total
 	{
 		estadoTreinamento = "completou"; // caso passe, o jogo completou.
 		
-		if(tiros <= 30)
+		if(tiros <= 35)
 		{ pontosGanhos = 4; 
 		}
 		

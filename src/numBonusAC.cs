@@ -14,9 +14,8 @@ public class numBonusAC : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		// Checks run in order so the last matching threshold wins; values 31 to 35 match none and
-		// keep the previous sprite.
-		if (mainAC.tiros <= 30) ((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = num4;
+		// Checks run in order so the last matching threshold wins.
+		if (mainAC.tiros <= 35) ((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = num4;
 		if (mainAC.tiros > 35) ((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = num3;
 		if (mainAC.tiros > 40) ((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = num2;
 		if (mainAC.tiros > 45) ((SpriteRenderer)this.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = num1;
