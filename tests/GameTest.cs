@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using StandIn;
 using UnityEngine;
 using Xunit;
@@ -11,15 +13,23 @@ using Xunit;
 public abstract class GameTest : IDisposable
 {
     readonly string prefs = Path.GetTempFileName();
+    static readonly List<(FieldInfo field, object value)> launch = new List<(FieldInfo, object)>();
 
-    protected GameTest()
+    static GameTest()
     {
         foreach (Type t in Scene.Game.GetTypes())
         {
-            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            t.TypeInitializer?.Invoke(null, null);
+            RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!f.IsLiteral && !f.IsInitOnly) launch.Add((f, Copy(f.GetValue(null))));
         }
+    }
+
+    static object Copy(object value) { return value is Array a ? a.Clone() : value; }
+
+    protected GameTest()
+    {
+        foreach (var (field, value) in launch) field.SetValue(null, Copy(value));
         Player.Reset(prefs, 0, seed: 1);
     }
 
@@ -29,6 +39,6 @@ public abstract class GameTest : IDisposable
     public void Dispose()
     {
         File.Delete(prefs);
-        Assert.Empty(Player.Errors);
+        Assert.True(Player.Errors.Count == 0, string.Join("\n", Player.Errors));
     }
 }
