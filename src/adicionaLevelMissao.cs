@@ -30,10 +30,9 @@ public class adicionaLevelMissao : MonoBehaviour
 
 			main.LevelAnimation = true;
 
-			// The points sum is computed as twice the prize but is not written back to storage
-			// here.
 			aux = PlayerPrefs.GetInt ("TRpoints");
 			aux += levelPrize * 2;
+			PlayerPrefs.SetInt ("TRpoints", aux);
 		}
 		
 		if (main.digimonNum == 1) {
@@ -47,6 +46,7 @@ public class adicionaLevelMissao : MonoBehaviour
 
 			aux = PlayerPrefs.GetInt ("TRpoints1");
 			aux += levelPrize * 2;
+			PlayerPrefs.SetInt ("TRpoints1", aux);
 		}
 		
 		if (main.digimonNum == 2) {
@@ -59,6 +59,7 @@ public class adicionaLevelMissao : MonoBehaviour
 
 			aux = PlayerPrefs.GetInt ("TRpoints2");
 			aux += levelPrize * 2;
+			PlayerPrefs.SetInt ("TRpoints2", aux);
 		}
 		
 	}
