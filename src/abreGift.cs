@@ -57,9 +57,6 @@ public class abreGift : MonoBehaviour {
 			// once per streak.
 			PlayerPrefs.SetInt("streakRank1", 0);
 			i=rank1prize.Length;
-			i--;
-			// The int Random.Range excludes its upper bound, and i is already Length minus 1, so
-			// the last prize is never drawn; a one-entry array always gives index 0.
 			sorteio = Random.Range(0, i);
 			Instantiate(rank1prize[sorteio]);
 			Destroy(this.gameObject);
@@ -67,7 +64,6 @@ public class abreGift : MonoBehaviour {
 		case 2:
 			PlayerPrefs.SetInt("streakRank2", 0);
 			i=rank2prize.Length;
-			i--;
 			sorteio = Random.Range(0, i);
 			Instantiate(rank2prize[sorteio]);
 			Destroy(this.gameObject);
@@ -75,7 +71,6 @@ public class abreGift : MonoBehaviour {
 		case 3:
 			PlayerPrefs.SetInt("streakRank3", 0);
 			i=rank3prize.Length;
-			i--;
 			sorteio = Random.Range(0, i);
 			Instantiate(rank3prize[sorteio]);
 			Destroy(this.gameObject);
