@@ -81,6 +81,7 @@ public class Habitat1 : MonoBehaviour {
 		barra.transform.localScale = new Vector3(3, barra.transform.localScale.y, barra.transform.localScale.z);
 
 		sono = PlayerPrefs.GetFloat("sono1");
+		inicioSono = DateTime.Parse(PlayerPrefs.GetString("habitat1inicioSono"));
 		
 		corOvoF ();
 		
@@ -164,8 +165,6 @@ public class Habitat1 : MonoBehaviour {
 		} else barraMiner.GetComponent<SpriteRenderer>().enabled = false;
 		
 		if(PlayerPrefs.GetInt("habitat1dormindo") == 1){
-			// inicioSono is static and is not loaded from PlayerPrefs in this class, so this
-			// difference is only right if another script has set it.
 			diferencaSono = tempoAtual - inicioSono;
 		
 			barraSono.GetComponent<SpriteRenderer>().enabled = true;
