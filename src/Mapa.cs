@@ -69,9 +69,8 @@ public class Mapa : MonoBehaviour {
 		if(mainS.faseEscolhida==23)    (gameObject.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite=fase23;
 		if(mainS.faseEscolhida==24)    (gameObject.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite=fase24;
 		if(mainS.faseEscolhida==25)    (gameObject.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite=fase25;
-		// Stages 26 to 30 all show the fase25 sprite; any value above 30 keeps the previous
-		// sprite.
-		if(mainS.faseEscolhida==26)    (gameObject.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite=fase25;
+		// Stages 27 to 30 show the fase25 sprite; any value above 30 keeps the previous sprite.
+		if(mainS.faseEscolhida==26)    (gameObject.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite=fase26;
 		if(mainS.faseEscolhida==27)    (gameObject.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite=fase25;
 		if(mainS.faseEscolhida==28)    (gameObject.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite=fase25;
 		if(mainS.faseEscolhida==29)    (gameObject.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite=fase25;
