@@ -13,6 +13,7 @@ public class numCoroas : MonoBehaviour
 		//COLESAUM
 		
 		string str = null;
+		coroas = 0;
 		// Counts won challenges across challenge1 to challenge29, the same range newGame clears.
 		for(int i = 1; i < 30; i++)
 		{
