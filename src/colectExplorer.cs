@@ -99,8 +99,8 @@ public class colectExplorer : MonoBehaviour
 			PlayerPrefs.SetInt("habitat0podeColetarExplorer", 0);
 			mainItem.mostraItem = true;
 			// Random.Range with int arguments excludes the upper bound, so the item index is 0 to
-			// 19.
-			mainItem.itemSorteado = Random.Range(0, 20);
+			// 20, the explorer's prizes.
+			mainItem.itemSorteado = Random.Range(0, 21);
 			StartCoroutine(mainItem.sobeItem());
 		}
 		if ((habitatNUM == 1) && (PlayerPrefs.GetInt("habitat1podeColetarExplorer") == 1))
@@ -108,7 +108,7 @@ public class colectExplorer : MonoBehaviour
 			PlayerPrefs.SetInt("habitat1saiuExplorer", 0);
 			PlayerPrefs.SetInt("habitat1podeColetarExplorer", 0);
 			mainItem.mostraItem = true;
-			mainItem.itemSorteado = Random.Range(0, 20);
+			mainItem.itemSorteado = Random.Range(0, 21);
 			StartCoroutine(mainItem.sobeItem());
 		}
 		if ((habitatNUM == 2) && (PlayerPrefs.GetInt("habitat2podeColetarExplorer") == 1))
@@ -116,7 +116,7 @@ public class colectExplorer : MonoBehaviour
 			PlayerPrefs.SetInt("habitat2saiuExplorer", 0);
 			PlayerPrefs.SetInt("habitat2podeColetarExplorer", 0);
 			mainItem.mostraItem = true;
-			mainItem.itemSorteado = Random.Range(0, 20);
+			mainItem.itemSorteado = Random.Range(0, 21);
 			StartCoroutine(mainItem.sobeItem());
 		}
 	}
