@@ -486,14 +486,10 @@ public class Enemy : MonoBehaviour
             {
                 HP--;
             }
-            // A burn that brings HP to 0 or below only updates the tag-battle counters here.
+            // A burn that brings HP to 0 or below kills the enemy as a hit does.
             if(HP <=0)
 			{
-				if (mainB.tagBattle)
-				{
-					invocadorDeMonstrosDireita.inimigosInicializados--; invocadorDeMonstrosDireita.pontos++; 
-					if(invocadorDeMonstrosDireita.pontos % 20 == 0){BMBatalha.usaNaTag = true;}
-				}
+				morre();
 			}
             ((SpriteRenderer)base.gameObject.GetComponent(typeof(SpriteRenderer))).color = new Vector4(255f, 0f, 0f, 255f);
             Invoke("voltacor", 0.5f);
@@ -571,6 +567,16 @@ public class Enemy : MonoBehaviour
         }
         if (HP <= 0)
         {
+            morre();
+        }
+    }
+
+    /// <summary>
+    /// Death at HP 0 or below: updates the tag-battle counters, plays the death animation, drops a
+    /// power-up, removes the enemy and ends the stage when it was the last one.
+    /// </summary>
+    public virtual void morre()
+    {
 			if (mainB.tagBattle)
 			{
 				invocadorDeMonstrosDireita.inimigosInicializados--; invocadorDeMonstrosDireita.pontos++; 
@@ -593,7 +599,6 @@ public class Enemy : MonoBehaviour
             {
                 mainB.fimfase = true;
             }
-        }
     }
 
     public virtual void Main()
