@@ -28,6 +28,7 @@ public class fazCoco : MonoBehaviour
 			// z + 1 places the droppings behind the pet sprite.
 			Instantiate(coco,new Vector3(Digimon.transform.position.x,Digimon.transform.position.y,Digimon.transform.position.z+1), Quaternion.identity);
 			PlayerPrefs.SetFloat("coco",0);
+			main.sujeira++;
 		}
 		if (PlayerPrefs.GetFloat("coco1") >= 100 && main.digimonNum == 1) {
 			if (PlayerPrefs.GetInt("Som") == 1) {
@@ -35,6 +36,7 @@ public class fazCoco : MonoBehaviour
 			}
 			Instantiate(coco,new Vector3(Digimon.transform.position.x,Digimon.transform.position.y,Digimon.transform.position.z+1), Quaternion.identity);
 			PlayerPrefs.SetFloat("coco1",0);
+			main.sujeira++;
 		}
 		if (PlayerPrefs.GetFloat("coco2") >= 100 && main.digimonNum == 2) {
 			if (PlayerPrefs.GetInt("Som") == 1) {
@@ -42,6 +44,7 @@ public class fazCoco : MonoBehaviour
 			}
 			Instantiate(coco, new Vector3(Digimon.transform.position.x,Digimon.transform.position.y,Digimon.transform.position.z+1), Quaternion.identity);
 			PlayerPrefs.SetFloat("coco2",0);
+			main.sujeira++;
 		}
 	}
 }
