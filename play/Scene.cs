@@ -22,7 +22,7 @@ public static class Scene
     /// <summary>A new scene object with a sprite's parts and the given components; unset references not yet filled.</summary>
     public static GameObject Object(string name, params Type[] components)
     {
-        var go = new GameObject(name);
+        var go = Player.NewObject(name);
         foreach (Type t in new[] { typeof(SpriteRenderer), typeof(AudioSource) }) Player.Add(go, t);
         foreach (Type t in components) if (t != typeof(SpriteRenderer) && t != typeof(AudioSource)) Player.Add(go, t);
         return go;

@@ -38,7 +38,6 @@ namespace UnityScript.Lang
                 foreach (object o in e) items.Add(o);
             else items.AddRange(values);
         }
-        public int length { get { return items.Count; } }
         public object this[int index] { get { return items[index]; } set { items[index] = value; } }
         public void Add(object value) { items.Add(value); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }

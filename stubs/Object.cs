@@ -19,7 +19,6 @@ namespace UnityEngine
             return ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) { return !(a == b); }
-        public static implicit operator bool(Object o) { return o != null; }
         public override bool Equals(object o) { return o is Object ob ? this == ob : o == null && this == null; }
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name; }
@@ -40,8 +39,7 @@ namespace UnityEngine
         internal bool keep, loaded;
         public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
-        public GameObject(string name)
+        internal GameObject(string name)
         {
             this.name = name;
             Player.Add(this, typeof(Transform));
@@ -80,7 +78,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return owner; } }
         public Transform transform { get { return owner.transform; } }
         public AudioSource audio { get { return owner.audio; } }
-        public string tag { get { return owner.tag; } set { owner.tag = value; } }
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T GetComponent<T>() where T : class { return owner.GetComponent<T>(); }
     }
@@ -108,7 +105,7 @@ namespace UnityEngine
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         public Vector3 position;
         public Quaternion rotation = Quaternion.identity;
@@ -126,9 +123,7 @@ namespace UnityEngine
                 value?.children.Add(this);
             }
         }
-        public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
         public void Rotate(float x, float y, float z) { rotation = rotation * Quaternion.Euler(x, y, z); }
-        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
     }
 }

@@ -34,7 +34,7 @@ namespace UnityEngine
 
     public class Animation : Behaviour
     {
-        public string playing;
+        internal string playing;
         public void Play() { playing = "default"; }
         public void Play(string clip) { playing = clip; }
         public void Stop() { playing = null; }
@@ -42,13 +42,13 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        public string state;
+        internal string state;
         public void Play(string stateName) { state = stateName; }
     }
 
     public class AudioSource : Behaviour
     {
-        public bool isPlaying;
+        internal bool isPlaying;
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
     }

@@ -51,7 +51,14 @@ namespace StandIn
             return c;
         }
 
+        public static GameObject NewObject(string name) { return new GameObject(name); }
         public static IReadOnlyList<Component> Components(GameObject go) { return go.components.ToArray(); }
+
+        /// <summary>What an audio source, animation or animator is playing now: null when nothing.</summary>
+        public static string Playing(Component c)
+        {
+            return c is AudioSource a ? (a.isPlaying ? "audio" : null) : c is Animation an ? an.playing : (c as Animator)?.state;
+        }
 
         /// <summary>Takes an object out of the scene so it only serves as a template (a prefab).</summary>
         public static void MakePrefab(GameObject go)

@@ -21,12 +21,9 @@ namespace UnityEngine
         internal static Dictionary<string, object> values = new Dictionary<string, object>();
         internal static string path;
 
-        public static int GetInt(string key) { return GetInt(key, 0); }
-        public static int GetInt(string key, int defaultValue) { return values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
-        public static float GetFloat(string key) { return GetFloat(key, 0); }
-        public static float GetFloat(string key, float defaultValue) { return values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
-        public static string GetString(string key) { return GetString(key, ""); }
-        public static string GetString(string key, string defaultValue) { return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
+        public static int GetInt(string key) { return values.TryGetValue(key, out object v) && v is int i ? i : 0; }
+        public static float GetFloat(string key) { return values.TryGetValue(key, out object v) && v is float f ? f : 0; }
+        public static string GetString(string key) { return values.TryGetValue(key, out object v) && v is string s ? s : ""; }
         public static void SetInt(string key, int value) { Set(key, value); }
         public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
@@ -90,7 +87,7 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
     public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public class SpaceAttribute : Attribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
+    public class SpaceAttribute : Attribute { public SpaceAttribute(float height) { } }
 }
 
 namespace UnityEngine.Rendering

@@ -12,9 +12,9 @@ public class SoundTests : GameTest
         Assert.Equal(1, Int("Som"));
         Player.Click(button);
         Assert.Equal(2, Int("Som"));
-        Assert.False(button.audio.isPlaying);
+        Assert.Null(Player.Playing(button.audio));
         Player.Click(button);
         Assert.Equal(1, Int("Som"));
-        Assert.True(button.audio.isPlaying);
+        Assert.NotNull(Player.Playing(button.audio));
     }
 }
