@@ -17,4 +17,51 @@ public class SoundTests : GameTest
         Assert.Equal(1, Int("Som"));
         Assert.True(button.audio.isPlaying);
     }
+
+    [Fact]
+    public void F1_DesligaSomMutesTheShopMusicAndAudioStopsWhenSomIsOff()
+    {
+        Level(14);
+        main.volume = true; // its launch value (the harness's reset leaves initialised statics at default)
+        var mute = Scene.Create("desligaSom", typeof(desligaSom));
+        Player.Click(mute);
+        Assert.False(main.volume);
+        var shop = Scene.Create("musicaShop", typeof(audioSHOP));
+        Player.Frame();
+        Assert.False(shop.audio.isPlaying);
+        Player.Click(mute);
+        Assert.True(main.volume);
+        Player.Frame();
+        Assert.True(shop.audio.isPlaying);
+
+        PlayerPrefs.SetInt("Som", 2);
+        var muted = Scene.Create("efeito", typeof(audio));
+        muted.audio.Play();
+        Player.Frame();
+        Assert.False(muted.audio.isPlaying);
+    }
+
+    [Fact]
+    public void F1_MissionSelectMusicKeepsOneCopyAcrossLoadsAndGoesWhereItsSceneObjectIsNot()
+    {
+        PlayerPrefs.SetInt("Som", 1);
+        var prefab = Scene.Create("musica", typeof(objetoIniciaMusica));
+        prefab.tag = "audio";
+        prefab.GetComponent<objetoIniciaMusica>().nomeAudioPrincipal = "musicaMissao";
+        Player.MakePrefab(prefab);
+        Scene.Create("musicaMissao", typeof(MusicaMissionSelect)).GetComponent<MusicaMissionSelect>().objetoQueProduzAudio = prefab;
+        Player.Frames(2);
+        GameObject[] music = GameObject.FindGameObjectsWithTag("audio");
+        Assert.Single(music);
+        Assert.True(music[0].audio.isPlaying);
+
+        Level(30);
+        Scene.Create("musicaMissao", typeof(MusicaMissionSelect)).GetComponent<MusicaMissionSelect>().objetoQueProduzAudio = prefab;
+        Player.Frames(3);
+        Assert.Equal(music, GameObject.FindGameObjectsWithTag("audio"));
+
+        Level(2);
+        Player.Frames(2);
+        Assert.Empty(GameObject.FindGameObjectsWithTag("audio"));
+    }
 }
