@@ -22,7 +22,7 @@ public class SoundTests : GameTest
     public void F1_DesligaSomMutesTheShopMusicAndAudioStopsWhenSomIsOff()
     {
         Level(14);
-        main.volume = true; // its launch value (the harness's reset leaves initialised statics at default)
+        main.volume = true; // its launch value
         var mute = Scene.Create("desligaSom", typeof(desligaSom));
         Player.Click(mute);
         Assert.False(main.volume);
