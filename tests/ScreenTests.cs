@@ -39,7 +39,7 @@ public class ScreenTests : GameTest
         Player.Frame();
         Assert.Equal(0, b.transform.localScale.x);
         Player.Click(ui.gameObject);
-        Assert.True(ui.audio.isPlaying);
+        Assert.NotNull(Player.Playing(ui.audio));
         Assert.Equal(0.8f, ui.transform.localScale.x);
         Player.Click(ui.gameObject);
         Player.Seconds(1);
@@ -98,7 +98,7 @@ public class ScreenTests : GameTest
         Player.Click(stage.gameObject);
         Player.Seconds(1);
         Assert.Equal(0, menu.b1.transform.position.y);
-        Assert.True(menu.audio.isPlaying);
+        Assert.NotNull(Player.Playing(menu.audio));
         Assert.InRange(stage.menu.transform.position.x, 6.3f, 6.42f);
         Assert.InRange(stage.menu.transform.position.y, 2.28f, 2.39f);
         Assert.InRange(stage.menu.transform.localScale.x, 1f, 1.05f);
@@ -337,11 +337,11 @@ public class ScreenTests : GameTest
         var semMissao = NewMission(new[] { 10 }, "Gabumon", 5);
         Player.Frame();
         Assert.Equal(new Vector3(1, 1, 0), doente.transform.position);
-        Assert.Equal("default", pontos.GetComponent<Animation>().playing);
+        Assert.Equal("default", Player.Playing(pontos.GetComponent<Animation>()));
 
         main.level = 5;
         Player.Seconds(3);
-        Assert.Equal("levelUp", levelUp.GetComponent<Animation>().playing);
+        Assert.Equal("levelUp", Player.Playing(levelUp.GetComponent<Animation>()));
         Assert.Equal(new Vector3(2.38f, -3.38f, 0), missao.transform.position);
         Assert.True(semMissao == null);
 
@@ -349,7 +349,7 @@ public class ScreenTests : GameTest
         PlayerPrefs.SetInt("TRpoints", 0);
         Player.Frame();
         Assert.Equal(400, doente.transform.position.x);
-        Assert.Null(pontos.GetComponent<Animation>().playing);
+        Assert.Null(Player.Playing(pontos.GetComponent<Animation>()));
 
         Player.Click(missao.gameObject);
         Player.Click(doente.gameObject);
@@ -400,7 +400,7 @@ public class ScreenTests : GameTest
     static selecaoBuilding Building(string name, GameObject menu)
     {
         var b = Scene.Create<selecaoBuilding>(name);
-        b.tag = "fundoBuilding";
+        b.gameObject.tag = "fundoBuilding";
         b.nome = name;
         b.menuPopUp = menu;
         return b;

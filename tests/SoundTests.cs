@@ -28,17 +28,17 @@ public class SoundTests : GameTest
         Assert.False(main.volume);
         var shop = Scene.Create("musicaShop", typeof(audioSHOP));
         Player.Frame();
-        Assert.False(shop.audio.isPlaying);
+        Assert.Null(Player.Playing(shop.audio));
         Player.Click(mute);
         Assert.True(main.volume);
         Player.Frame();
-        Assert.True(shop.audio.isPlaying);
+        Assert.NotNull(Player.Playing(shop.audio));
 
         PlayerPrefs.SetInt("Som", 2);
         var muted = Scene.Create("efeito", typeof(audio));
         muted.audio.Play();
         Player.Frame();
-        Assert.False(muted.audio.isPlaying);
+        Assert.Null(Player.Playing(muted.audio));
     }
 
     [Fact]
@@ -53,7 +53,7 @@ public class SoundTests : GameTest
         Player.Frames(2);
         GameObject[] music = GameObject.FindGameObjectsWithTag("audio");
         Assert.Single(music);
-        Assert.True(music[0].audio.isPlaying);
+        Assert.NotNull(Player.Playing(music[0].audio));
 
         Level(30);
         Scene.Create("musicaMissao", typeof(MusicaMissionSelect)).GetComponent<MusicaMissionSelect>().objetoQueProduzAudio = prefab;
