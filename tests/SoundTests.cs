@@ -22,7 +22,6 @@ public class SoundTests : GameTest
     public void F1_DesligaSomMutesTheShopMusicAndAudioStopsWhenSomIsOff()
     {
         Level(14);
-        main.volume = true; // its launch value
         var mute = Scene.Create("desligaSom", typeof(desligaSom));
         Player.Click(mute);
         Assert.False(main.volume);
