@@ -1,0 +1,80 @@
+using System;
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+public class ItemJobTests : GameTest
+{
+    static string Ago(int seconds) { return DateTime.Now.AddSeconds(-seconds).ToString(); }
+
+    /// <summary>A saved game with a pet in each pen: the start times the pens read are stored.</summary>
+    static void ThreePens()
+    {
+        foreach (string key in new[] { "habitat0inicioSono", "habitat1ovoTempo", "habitat2ovoTempo", "habitat2inicioSono" })
+            PlayerPrefs.SetString(key, Ago(7200));
+        PlayerPrefs.SetInt("habitat1Ocupado", 1);
+        PlayerPrefs.SetInt("habitat2Ocupado", 1);
+        Scene.Create("habitat0", typeof(Habitat0));
+        Scene.Create("habitat1", typeof(Habitat1));
+        Scene.Create("habitat2", typeof(Habitat2));
+    }
+
+    [Fact]
+    public void E3_PenJobsSentComeBackAfter900SecondsAndAreCollected()
+    {
+        ThreePens();
+        PlayerPrefs.SetInt("level2", 20);
+        PlayerPrefs.SetInt("dinheiro", 100);
+        var tela = Scene.Create<mainItem>("mainItem");
+        foreach (string name in new[] { "carne", "maca", "cafe", "chipR", "chipB", "chipG", "chipY", "bits" })
+            Scene.Create(name).tag = "itemH";
+        var explorer = Scene.Create<botaoExplorer>();
+        var hacker = Scene.Create<botaoHacker>();
+        hacker.habitatNUM = 1;
+        var miner = Scene.Create<botaoMiner>();
+        miner.habitatNUM = 2;
+        var colectE = Scene.Create<colectExplorer>();
+        var colectH = Scene.Create<colectHacker>();
+        colectH.habitatNUM = 1;
+        var colectM = Scene.Create<colectMiner>();
+        colectM.habitatNUM = 2;
+        GameObject numero = Scene.Create("numero", typeof(numeroAutomatico));
+        numero.GetComponent<numeroAutomatico>().objetos = new GameObject[] { Scene.Create("d0"), Scene.Create("d1"), Scene.Create("d2"), Scene.Create("d3"), Scene.Create("d4") };
+        numero.GetComponent<numeroAutomatico>().vetor = new Sprite[10];
+        Player.MakePrefab(numero);
+        colectM.numeroFlutPrefab = numero;
+        Player.Frame();
+
+        Player.Click(explorer.gameObject);
+        Player.Click(hacker.gameObject);
+        Player.Click(miner.gameObject);
+        Player.Seconds(1);
+        Assert.Equal((1, 1, 1), (Int("habitat0saiuExplorer"), Int("habitat1saiuHacker"), Int("habitat2saiuMiner")));
+        Assert.Equal((0, 0, 0), (Int("habitat0podeColetarExplorer"), Int("habitat1podeColetarHacker"), Int("habitat2podeColetarMiner")));
+
+        // The player comes back a quarter of an hour later.
+        foreach (string key in new[] { "habitat0inicioExplorer", "habitat1inicioHacker", "habitat2inicioMiner" })
+            PlayerPrefs.SetString(key, Ago(901));
+        Player.Frame();
+        Assert.Equal((1, 1, 1), (Int("habitat0podeColetarExplorer"), Int("habitat1podeColetarHacker"), Int("habitat2podeColetarMiner")));
+
+        Player.Click(colectE.gameObject);
+        Player.Seconds(1);
+        string prize = mainItem.premio2[mainItem.itemSorteado];
+        Assert.Equal(mainItem.quantidade, Int(prize.TrimEnd('1', '2', '3')));
+        Assert.True(GameObject.Find(prize.TrimEnd('1', '2', '3')).GetComponent<SpriteRenderer>().enabled);
+
+        Player.Click(colectH.gameObject);
+        Player.Seconds(1);
+        Assert.InRange(Int("bit"), 5, 14);
+        Assert.Equal(mainItem.quantidade, Int("bit"));
+
+        Player.Click(colectM.gameObject);
+        Assert.Equal(100 + 20 + 50, Int("dinheiro"));
+        Assert.Equal(70, GameObject.Find("numero(Clone)").GetComponent<numeroAutomatico>().numero);
+
+        Player.Frame();
+        Assert.Equal((0, 0, 0), (Int("habitat0saiuExplorer"), Int("habitat1saiuHacker"), Int("habitat2saiuMiner")));
+        Assert.Equal((0, 0, 0), (Int("habitat0podeColetarExplorer"), Int("habitat1podeColetarHacker"), Int("habitat2podeColetarMiner")));
+    }
+}
