@@ -39,7 +39,8 @@ namespace UnityScript.Lang
             else items.AddRange(values);
         }
         public int length { get { return items.Count; } }
-        public object this[int index] { get { return items[index]; } set { items[index] = value; } }
+        // Like a JavaScript array, setting an index past the end lengthens the array.
+        public object this[int index] { get { return items[index]; } set { while (items.Count <= index) items.Add(null); items[index] = value; } }
         public void Add(object value) { items.Add(value); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
         public static implicit operator Array(System.Array values) { return new Array((object)values); }

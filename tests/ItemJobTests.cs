@@ -77,4 +77,47 @@ public class ItemJobTests : GameTest
         Assert.Equal((0, 0, 0), (Int("habitat0saiuExplorer"), Int("habitat1saiuHacker"), Int("habitat2saiuMiner")));
         Assert.Equal((0, 0, 0), (Int("habitat0podeColetarExplorer"), Int("habitat1podeColetarHacker"), Int("habitat2podeColetarMiner")));
     }
+
+    [Fact]
+    public void E4_TenBitsEnteredCompileForThePrizeAtTheirValue()
+    {
+        PlayerPrefs.SetInt("bit", 25);
+        PlayerPrefs.SetInt("dinheiro", 100);
+        Scene.Create("main", typeof(main));
+        Scene.Create("mainHacker", typeof(mainHacker));
+        foreach (string name in new[] { "coins", "carne" }) Scene.Create(name).tag = "itemH";
+        GameObject um = Scene.Create("um", typeof(boataoUm)), zero = Scene.Create("zero", typeof(botaoZero));
+        GameObject compila = Scene.Create("compila", typeof(botaoCompila)), ok = Scene.Create("ok", typeof(confirmaItem));
+        Player.Frame();
+
+        // 1 then nine 0s: the value 1, whose prize is gold.
+        Player.Click(um);
+        for (int i = 0; i < 9; i++) Player.Click(zero);
+        Assert.Equal((11, 1), (mainHacker.numeroBit, mainHacker.somaTotal));
+        Player.Click(compila);
+        Assert.Equal(15, Int("bit"));
+        Player.Seconds(2);
+        Assert.Equal(150, Int("dinheiro"));
+        Assert.True(GameObject.Find("coins").GetComponent<SpriteRenderer>().enabled);
+
+        // 0, 1 then 0s make 2: in the full version the purple egg, once.
+        Player.Click(ok);
+        Player.Click(zero);
+        Player.Click(um);
+        for (int i = 0; i < 8; i++) Player.Click(zero);
+        Player.Click(compila);
+        Player.Seconds(2);
+        Assert.Equal((5, 1, 1), (Int("bit"), Int("ovoPurple"), Int("PremioOvoPinky")));
+
+        // OK clears the board; 1, 1 then 0s make 3 (carne2), but 5 bits are too few to compile.
+        Player.Click(ok);
+        Assert.Equal((1, 0), (mainHacker.numeroBit, mainHacker.somaTotal));
+        Player.Click(um);
+        Player.Click(um);
+        for (int i = 0; i < 8; i++) Player.Click(zero);
+        Assert.Equal(3, mainHacker.somaTotal);
+        Player.Click(compila);
+        Player.Seconds(2);
+        Assert.Equal((5, 0, 150), (Int("bit"), Int("carne"), Int("dinheiro")));
+    }
 }
