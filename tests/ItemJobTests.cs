@@ -120,4 +120,39 @@ public class ItemJobTests : GameTest
         Player.Seconds(2);
         Assert.Equal((5, 0, 150), (Int("bit"), Int("carne"), Int("dinheiro")));
     }
+
+    [Fact]
+    public void E5_SearchTiresThePetAndDropsGoldOrBits()
+    {
+        PlayerPrefs.SetFloat("sono1", 50);
+        PlayerPrefs.SetFloat("sono2", 94);
+        GameObject gold = Scene.Create("gold"), bit = Scene.Create("bit");
+        Player.MakePrefab(gold);
+        Player.MakePrefab(bit);
+        var procura = Scene.Create<botaoProcura>();
+        procura.digimon = Scene.Create("digimon", typeof(Animator));
+        procura.goldPrefab = gold;
+        procura.bitPrefab = bit;
+        Player.Frame();
+
+        main.digimonNum = 1;
+        Player.Click(procura.gameObject);
+        Assert.Equal(56f, PlayerPrefs.GetFloat("sono1"));
+        Assert.False(procura.digimon.GetComponent<Animator>().enabled);
+        Player.Click(procura.gameObject);
+        Player.Seconds(2.5f);
+        int a = procura.aux;
+        int drops = 1 + (a >= 60 && a <= 90 ? 1 : 0) + (a > 90 ? 1 : 0);
+        Assert.Equal(drops, Player.Objects.FindAll(o => o.name == "gold(Clone)" || o.name == "bit(Clone)").Count);
+        Assert.NotNull(GameObject.Find(a % 2 == 1 ? "gold(Clone)" : "bit(Clone)"));
+        Assert.Equal(56f, PlayerPrefs.GetFloat("sono1"));
+        Assert.True(procura.digimon.GetComponent<Animator>().enabled);
+
+        // Slot 2 is too tired (sono 94): no search.
+        main.digimonNum = 2;
+        Player.Click(procura.gameObject);
+        Player.Seconds(2.5f);
+        Assert.Equal(94f, PlayerPrefs.GetFloat("sono2"));
+        Assert.Equal(drops, Player.Objects.FindAll(o => o.name == "gold(Clone)" || o.name == "bit(Clone)").Count);
+    }
 }
