@@ -155,4 +155,37 @@ public class ItemJobTests : GameTest
         Assert.Equal(94f, PlayerPrefs.GetFloat("sono2"));
         Assert.Equal(drops, Player.Objects.FindAll(o => o.name == "gold(Clone)" || o.name == "bit(Clone)").Count);
     }
+
+    [Fact]
+    public void E6_DigicoinUnlockWithEnoughCoinsAndWarningWithTooFew()
+    {
+        PlayerPrefs.SetInt("digicoin", 5);
+        GameObject confirma = Scene.Create("confirma", typeof(unlockDigicoin)), aviso = Scene.Create("avisoNaoTem");
+        Player.MakePrefab(confirma);
+        Player.MakePrefab(aviso);
+        lockDigicoin Lock(string name, int price)
+        {
+            var l = Scene.Create<lockDigicoin>(name);
+            l.nomeLock = name;
+            l.preco = price;
+            l.quadradoConfirma = confirma;
+            l.quadradoAvisoNaoTem = aviso;
+            return l;
+        }
+        var gold = Lock("Tgold", 3);
+        var ceu = Lock("Tceu", 10);
+        Player.Frame();
+
+        Player.Click(ceu.gameObject);
+        Assert.NotNull(GameObject.Find("avisoNaoTem(Clone)"));
+        Assert.Null(GameObject.Find("confirma(Clone)"));
+
+        Player.Click(gold.gameObject);
+        Player.Click(GameObject.Find("confirma(Clone)"));
+        Player.Frame();
+        Assert.Equal((1, 2, 0), (Int("Tgold"), Int("digicoin"), Int("Tceu")));
+        Assert.Null(GameObject.Find("Tgold"));
+        Assert.Null(GameObject.Find("confirma(Clone)"));
+        Assert.NotNull(GameObject.Find("Tceu"));
+    }
 }
