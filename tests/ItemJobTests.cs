@@ -188,4 +188,98 @@ public class ItemJobTests : GameTest
         Assert.Null(GameObject.Find("confirma(Clone)"));
         Assert.NotNull(GameObject.Find("Tceu"));
     }
+
+    /// <summary>The revert screen: the egg menu (a red and a blue egg), the central egg and the start button.</summary>
+    static StartRevert RevertScreen()
+    {
+        GameObject menu = Scene.Create("menuOvos");
+        menu.tag = "menuOvo";
+        foreach (string cor in new[] { "ovoRed", "ovoBlue" })
+        {
+            GameObject ovo = Scene.Create(cor, typeof(escolhaOvoRevert));
+            ovo.GetComponent<escolhaOvoRevert>().corOvo = cor;
+            ovo.GetComponent<SpriteRenderer>().sprite = new Sprite { name = cor };
+            ovo.tag = "menuOvo";
+            ovo.transform.parent = menu.transform;
+        }
+        Player.MakePrefab(menu);
+        Scene.Create<mainRevert>().menuOvos = menu;
+        Scene.Create("ovoCentral");
+        Scene.Create("mao");
+        GameObject aviso = Scene.Create("avisoNoGold");
+        Player.MakePrefab(aviso);
+        var start = Scene.Create<StartRevert>();
+        start.avisoNoGold = aviso;
+        Player.Frame();
+        Player.Click(GameObject.Find("mainRevert"));
+        return start;
+    }
+
+    [Fact]
+    public void E7_RevertToTheChosenEggFor1000GoldTurnsMedalsIntoDna()
+    {
+        PlayerPrefs.SetInt("dinheiro", 1500);
+        PlayerPrefs.SetInt("ovoRed", 1);
+        PlayerPrefs.SetInt("dna", 4);
+        PlayerPrefs.SetInt("possuiMedalhas", 14);
+        PlayerPrefs.SetInt("level", 50);
+        PlayerPrefs.SetInt("power", 80);
+        PlayerPrefs.SetString("estagio", "mega");
+        StartRevert start = RevertScreen();
+        Player.Click(GameObject.Find("ovoRed"));
+        Player.Frame();
+        Assert.Equal("ovoRed", mainRevert.ovoEscolhido);
+        Assert.Equal("ovoRed", GameObject.Find("ovoCentral").GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Null(GameObject.Find("menuOvos(Clone)"));
+        Assert.Equal(1f, start.quadrado1.GetComponent<SpriteRenderer>().color.a);
+
+        Player.Click(start.gameObject);
+        Assert.Equal(("Gabumonbebe", "bebe"), (PlayerPrefs.GetString("nome"), PlayerPrefs.GetString("estagio")));
+        Assert.Equal((1, 1, 0), (Int("level"), Int("power"), Int("ovoRed")));
+        Assert.Equal((4 + 14 / 5, 4 + 14 / 5, 0), (Int("dna"), Int("TRpoints"), Int("possuiMedalhas")));
+        Player.Seconds(4);
+        Assert.Equal(500, Int("dinheiro"));
+        Assert.Equal(113, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void E7_NoRevertWithTooLittleGoldOrAnEggNotOwned()
+    {
+        PlayerPrefs.SetInt("dinheiro", 999);
+        PlayerPrefs.SetInt("ovoRed", 1);
+        PlayerPrefs.SetString("nome", "Greymon");
+        StartRevert start = RevertScreen();
+        Player.Click(GameObject.Find("ovoBlue"));
+        Assert.Equal("", mainRevert.ovoEscolhido);
+        Player.Click(GameObject.Find("ovoRed"));
+        Player.Frame();
+        Assert.NotNull(GameObject.Find("avisoNoGold(Clone)"));
+        Assert.Equal(0.15f, start.quadrado1.GetComponent<SpriteRenderer>().color.a);
+        Player.Click(start.gameObject);
+        Player.Seconds(4);
+        Assert.Equal((999, 1, "Greymon"), (Int("dinheiro"), Int("ovoRed"), PlayerPrefs.GetString("nome")));
+        Assert.Equal(0, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void E7_RevertButtonForSlot0AndReleaseForSlots1And2()
+    {
+        GameObject revert = Scene.Create("revert", typeof(revertToEggg)), release = Scene.Create("release", typeof(revertToEggg));
+        revert.GetComponent<revertToEggg>().reversao = true;
+        release.GetComponent<revertToEggg>().morte = true;
+        Player.Frame();
+        Assert.Null(GameObject.Find("release"));
+        Player.Click(revert);
+        Assert.Equal(68, Application.loadedLevel);
+
+        main.digimonNum = 2;
+        revert = Scene.Create("revert", typeof(revertToEggg));
+        release = Scene.Create("release", typeof(revertToEggg));
+        revert.GetComponent<revertToEggg>().reversao = true;
+        release.GetComponent<revertToEggg>().morte = true;
+        Player.Frame();
+        Assert.Null(GameObject.Find("revert"));
+        Player.Click(release);
+        Assert.Equal(69, Application.loadedLevel);
+    }
 }
