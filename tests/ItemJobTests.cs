@@ -282,4 +282,66 @@ public class ItemJobTests : GameTest
         Player.Click(release);
         Assert.Equal(69, Application.loadedLevel);
     }
+
+    [Fact]
+    public void E8_ThemeBrowserMovesTheCameraThemeByThemeWithinTheList()
+    {
+        var browser = Scene.Create<mainTheme>("mainTheme");
+        browser.temas = new GameObject[3];
+        for (int i = 0; i < 3; i++)
+        {
+            browser.temas[i] = Scene.Create("tema" + i);
+            browser.temas[i].transform.position = new Vector3(10 * i, 0, 0);
+        }
+        browser.quantidadeTemas = 3;
+        GameObject direita = Scene.Create("direita", typeof(trocaTemas)), esquerda = Scene.Create("esquerda", typeof(trocaTemas));
+        direita.GetComponent<trocaTemas>().direita = true;
+        direita.GetComponent<trocaTemas>().main = esquerda.GetComponent<trocaTemas>().main = browser.gameObject;
+        Player.Frame();
+        Assert.Equal(1.5f, browser.camer.transform.position.x);
+
+        Player.Click(direita);
+        Player.Click(direita);
+        Player.Click(direita);
+        Player.Frame();
+        Assert.Equal(2, mainTheme.aux);
+        Assert.Equal(21.5f, browser.camer.transform.position.x);
+        Assert.Equal(2f, browser.camer.transform.position.y);
+        Player.Click(esquerda);
+        Player.Click(esquerda);
+        Player.Click(esquerda);
+        Player.Frame();
+        Assert.Equal(0, mainTheme.aux);
+    }
+
+    [Fact]
+    public void E8_HomeAndMapShowTheSlotsTheme()
+    {
+        PlayerPrefs.SetString("temaHab", "normal");
+        PlayerPrefs.SetString("temaHab2", "Tneve");
+        var home = Scene.Create<themaAtual>();
+        var map = Scene.Create<mapaPrincipal>();
+        home.temas = map.temas = new Sprite[8];
+        for (int i = 0; i < 8; i++) home.temas[i] = new Sprite { name = "tema" + i };
+        map.mainStage = true;
+        Player.Frames(2);
+        Assert.Equal("tema0", home.temaAtual.GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal("tema0", map.temaAtual.GetComponent<SpriteRenderer>().sprite.name);
+        Assert.False(map.GetComponent<SpriteRenderer>().enabled);
+
+        main.digimonNum = 2;
+        Player.Frame();
+        Assert.Equal("tema4", home.temaAtual.GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal("tema4", map.temaAtual.GetComponent<SpriteRenderer>().sprite.name);
+    }
+
+    [Fact]
+    public void E8_NewThemesNoticeOpensTheThemeScreenOnce()
+    {
+        Player.Click(Scene.Create("newTemas", typeof(newTemas)));
+        Assert.Equal((1, 97), (Int("javiuAvisoTemas"), Application.loadedLevel));
+        Scene.Create("newTemas", typeof(newTemas));
+        Player.Frame();
+        Assert.Null(GameObject.Find("newTemas"));
+    }
 }
