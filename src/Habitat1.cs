@@ -74,14 +74,14 @@ public class Habitat1 : MonoBehaviour {
 	
 	public virtual void  Start (){
 
-		// Parsed once at start; throws if the egg start time was never stored, so the save must
-		// always contain it before this slot loads.
-		tempoInicial = DateTime.Parse(PlayerPrefs.GetString("habitat1ovoTempo"));
+		// Parsed once at start. A pen that never had an egg (or pet that never slept) has no time
+		// stored; TryParse then leaves it unset instead of throwing.
+		DateTime.TryParse(PlayerPrefs.GetString("habitat1ovoTempo"), out tempoInicial);
 
 		barra.transform.localScale = new Vector3(3, barra.transform.localScale.y, barra.transform.localScale.z);
 
 		sono = PlayerPrefs.GetFloat("sono1");
-		inicioSono = DateTime.Parse(PlayerPrefs.GetString("habitat1inicioSono"));
+		DateTime.TryParse(PlayerPrefs.GetString("habitat1inicioSono"), out inicioSono);
 		
 		corOvoF ();
 		
