@@ -165,6 +165,8 @@ public class StartRevert : MonoBehaviour {
 				PlayerPrefs.SetString ("specialSkill2", "bolhas");
 				PlayerPrefs.SetInt ("possuiMedalhas2", 0);
 			}
+			// The slot's stats in main follow the reset keys, so a later main.Save keeps them.
+			main.Load();
 
 			// Gold is only taken after the wait, so leaving the scene during these 4 seconds keeps
 			// the reset without paying.

@@ -224,6 +224,7 @@ public class ItemJobTests : GameTest
         PlayerPrefs.SetInt("possuiMedalhas", 14);
         PlayerPrefs.SetInt("level", 50);
         PlayerPrefs.SetInt("power", 80);
+        main.Load();
         PlayerPrefs.SetString("estagio", "mega");
         StartRevert start = RevertScreen();
         Player.Click(GameObject.Find("ovoRed"));
@@ -240,6 +241,8 @@ public class ItemJobTests : GameTest
         Player.Seconds(4);
         Assert.Equal(500, Int("dinheiro"));
         Assert.Equal(113, Application.loadedLevel);
+        main.Save();
+        Assert.Equal(1, Int("power"));
     }
 
     [Fact]
