@@ -25,6 +25,7 @@ public class playColiseum : MonoBehaviour
 		if(PlayerPrefs.GetInt("dinheiro") >= preco)
 		{
 			main.adicaoInt("dinheiro",-preco);
+			PlayerPrefs.SetInt("ehMissao",0);
 			// Arena settings are passed through static fields on main so the fight scene can read
 			// them.
 			main.ColiseumDificult = danoAdicionado;

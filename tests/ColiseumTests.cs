@@ -18,6 +18,7 @@ public class ColiseumTests : GameTest
     {
         PlayerPrefs.SetInt("dinheiro", 30);
         PlayerPrefs.SetInt("mostrarScanTutorial", 1);
+        PlayerPrefs.SetInt("ehMissao", 1); // left by the mission board; the coliseum exit must not take the mission branch
         var entry = Scene.Create<playColiseum>("rank2");
         entry.rank = 2; entry.preco = 50; entry.hpMultiplier = 1.5f; entry.danoMultiplier = 2; entry.danoAdicionado = 3;
         Player.Click(entry.gameObject);
@@ -26,6 +27,7 @@ public class ColiseumTests : GameTest
         PlayerPrefs.SetInt("dinheiro", 80);
         Player.Click(entry.gameObject);
         Assert.Equal(30, Int("dinheiro"));
+        Assert.Equal(0, Int("ehMissao"));
         Assert.Equal(2, Int("rankJogado"));
         Assert.Equal(3, main.ColiseumDificult);
         Assert.Equal(1.5f, main.ColiseumHp);
