@@ -19,11 +19,13 @@ public class contagemSono : MonoBehaviour{
 	
 	public void FixedUpdate ()
 	{
+		// A countdown already past its end (a restart after it ran out) shows 0: a negative digit
+		// has no sprite in numeroAutomatico.
 		if (hab0) {
 			if (segundo)
-				this.gameObject.GetComponent<numeroAutomatico> ().numero = habitat.gameObject.GetComponent<Habitat0> ().faltaSono % 60;
+				this.gameObject.GetComponent<numeroAutomatico> ().numero = System.Math.Max(0, habitat.gameObject.GetComponent<Habitat0> ().faltaSono) % 60;
 			if (minuto)
-				this.gameObject.GetComponent<numeroAutomatico> ().numero = habitat.gameObject.GetComponent<Habitat0> ().faltaSono / 60;
+				this.gameObject.GetComponent<numeroAutomatico> ().numero = System.Math.Max(0, habitat.gameObject.GetComponent<Habitat0> ().faltaSono) / 60;
 			// At zero the digit is moved to y = 100. Otherwise it goes back to its start position.
 			if (habitat.gameObject.GetComponent<Habitat0> ().faltaSono <= 0) {
 				int z = 100;
@@ -38,9 +40,9 @@ public class contagemSono : MonoBehaviour{
 		// Checks habitat 2 before habitat 1; with only one flag set the order doesn't matter.
 		if (hab2) {
 			if (segundo)
-				this.gameObject.GetComponent<numeroAutomatico> ().numero = habitat.gameObject.GetComponent<Habitat2> ().faltaSono % 60;
+				this.gameObject.GetComponent<numeroAutomatico> ().numero = System.Math.Max(0, habitat.gameObject.GetComponent<Habitat2> ().faltaSono) % 60;
 			if (minuto)
-				this.gameObject.GetComponent<numeroAutomatico> ().numero = habitat.gameObject.GetComponent<Habitat2> ().faltaSono / 60;
+				this.gameObject.GetComponent<numeroAutomatico> ().numero = System.Math.Max(0, habitat.gameObject.GetComponent<Habitat2> ().faltaSono) / 60;
 			if (habitat.gameObject.GetComponent<Habitat2> ().faltaSono <= 0) {
 				int z= 100;
 				var aa = this.gameObject.transform.position;
@@ -52,9 +54,9 @@ public class contagemSono : MonoBehaviour{
 		}
 		if (hab1) {
 			if (segundo)
-				this.gameObject.GetComponent<numeroAutomatico> ().numero = habitat.gameObject.GetComponent<Habitat1> ().faltaSono % 60;
+				this.gameObject.GetComponent<numeroAutomatico> ().numero = System.Math.Max(0, habitat.gameObject.GetComponent<Habitat1> ().faltaSono) % 60;
 			if (minuto)
-				this.gameObject.GetComponent<numeroAutomatico> ().numero = habitat.gameObject.GetComponent<Habitat1> ().faltaSono / 60;
+				this.gameObject.GetComponent<numeroAutomatico> ().numero = System.Math.Max(0, habitat.gameObject.GetComponent<Habitat1> ().faltaSono) / 60;
 			if (habitat.gameObject.GetComponent<Habitat1> ().faltaSono <= 0) {
 				int z = 100;
 				var aa = this.gameObject.transform.position;

@@ -1,0 +1,224 @@
+using System;
+using StandIn;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class CareTests : GameTest
+{
+    static void Needs(string slot, float fome, float alegria, float coco, float sono, float vida = 100)
+    {
+        PlayerPrefs.SetFloat("fome" + slot, fome); PlayerPrefs.SetFloat("alegria" + slot, alegria);
+        PlayerPrefs.SetFloat("coco" + slot, coco); PlayerPrefs.SetFloat("sono" + slot, sono);
+        PlayerPrefs.SetFloat("vida" + slot, vida);
+    }
+
+    static float F(string key) { return PlayerPrefs.GetFloat(key); }
+
+    /// <summary>The pet as level 2 holds it: Comportamento with its Animator, a food prefab whose child animates.</summary>
+    static Comportamento Pet()
+    {
+        GameObject go = Scene.Create("Digimon", typeof(Comportamento), typeof(Animator));
+        var pet = go.GetComponent<Comportamento>();
+        pet.digimon = go;
+        GameObject food = Scene.Create("comida");
+        Scene.Create("comidaAnim", typeof(Animator)).transform.parent = food.transform;
+        Player.MakePrefab(food);
+        pet.comidaPrefab = food;
+        return pet;
+    }
+
+    /// <summary>The three care buttons (clean, food, play), each knowing the others.</summary>
+    static Botoes[] CareButtons()
+    {
+        var b = new Botoes[3];
+        string[] states = { "limpa", "comida", "brincar" };
+        for (int i = 0; i < 3; i++) { b[i] = Scene.Create<Botoes>(states[i]); b[i].estadoDaSelecao = states[i]; }
+        foreach (Botoes x in b) { x.limpabotao = b[0].gameObject; x.comidabotao = b[1].gameObject; x.brincarbotao = b[2].gameObject; }
+        return b;
+    }
+
+    [Fact]
+    public void B1_FeedEachFoodSpendsOneAndChangesNeeds()
+    {
+        PlayerPrefs.SetInt("carne", 1); PlayerPrefs.SetInt("maca", 1); PlayerPrefs.SetInt("cafe", 1);
+        Needs("", fome: 50, alegria: 50, coco: 0, sono: 90);
+        Botoes[] care = CareButtons();
+        var foods = new botoesComida[3];
+        for (int i = 0; i < 3; i++) foods[i] = Scene.Create<botoesComida>("food" + i);
+        foods[0].ehbotaoCarne = true; foods[1].ehbotaoMaca = true; foods[2].ehbotaoCafe = true;
+        Comportamento pet = Pet();
+        main.dinheiro = 10;
+        Player.Frame();
+        Assert.Equal("carne", main.comidaEscolhida);
+        Assert.Equal(0.5f, care[1].GetComponent<SpriteRenderer>().color.a);
+
+        Player.Click(care[1].gameObject);
+        Assert.Equal("comida", main.selecaobotao);
+        Player.Click(foods[1].gameObject);
+        Assert.Equal("maca", main.comidaEscolhida);
+        Player.Click(pet.gameObject);
+        Assert.Equal(0, Int("maca"));
+        Assert.Equal(75, F("fome")); Assert.Equal(80, F("alegria"));
+        Assert.False(pet.animator1.enabled);
+        Player.Seconds(3.5f);
+        Assert.True(pet.animator1.enabled);
+        Player.Click(pet.gameObject);                       // no apples left: nothing
+        Assert.Equal(75, F("fome"));
+
+        Player.Click(foods[2].gameObject);
+        Player.Click(pet.gameObject);
+        Assert.Equal(0, Int("cafe"));
+        Assert.Equal(60, F("fome")); Assert.Equal(40, F("coco")); Assert.Equal(10, F("sono"));
+        Player.Click(foods[0].gameObject);
+        Player.Click(pet.gameObject);                       // still eating the coffee: nothing
+        Assert.Equal(1, Int("carne"));
+        Player.Seconds(3.5f);
+        Player.Click(pet.gameObject);
+        Assert.Equal(0, Int("carne"));
+        Assert.Equal(100, F("fome")); Assert.Equal(70, F("coco"));
+
+        Player.Click(care[1].gameObject);
+        Assert.Equal("nada", main.selecaobotao);
+    }
+
+    [Fact]
+    public void B2_PlayWithTheBallRaisesJoyAndSleepOfTheSlot()
+    {
+        main.digimonNum = 2;
+        Needs("2", fome: 50, alegria: 50, coco: 0, sono: 10);
+        Needs("", fome: 50, alegria: 50, coco: 0, sono: 10);
+        Botoes[] care = CareButtons();
+        Comportamento pet = Pet();
+        Player.Click(care[2].gameObject);
+        Assert.Equal("brincar", main.selecaobotao);
+        Assert.Equal(care[0].spriteBotao1, care[0].GetComponent<SpriteRenderer>().sprite);
+        Player.Click(pet.gameObject);
+        Assert.NotNull(GameObject.Find(pet.bolaPrefab.name + "(Clone)"));
+        Player.Seconds(1.9f);
+        Assert.Equal(50, F("alegria2"));
+        Player.Seconds(0.1f);
+        Assert.Equal(70, F("alegria2")); Assert.Equal(13, F("sono2"));
+        Assert.Equal(50, F("alegria"));
+        Assert.True(pet.podeBrincar);
+    }
+
+    [Fact]
+    public void B3_PoopAt100ThenCleaningToolRemovesItAndDirtDrainsJoy()
+    {
+        Level(2);
+        Needs("1", fome: 50, alegria: 50, coco: 100, sono: 0);
+        main.digimonNum = 1;
+        Botoes[] care = CareButtons();
+        Comportamento pet = Pet();
+        pet.transform.position = new Vector3(2, -1, 0);
+        GameObject poop = Scene.Create("coco", typeof(sujeira));
+        poop.tag = "sujeira";
+        Scene.Create("cocoClick", typeof(clicaDestroy)).transform.parent = poop.transform;
+        Player.MakePrefab(poop);
+        var maker = Scene.Create<fazCoco>();
+        maker.coco = poop; maker.Digimon = pet.gameObject;
+        var circle = Scene.Create<cyberCircleLimpeza>();
+        var warning = Scene.Create<setaSujeiraBaixandoMood>();
+        Player.Frames(2);
+        GameObject made = GameObject.Find("coco(Clone)");
+        Assert.NotNull(made);
+        Assert.Equal(new Vector3(2, -1, 1), made.transform.position);
+        Assert.Equal(0, F("coco1"));
+        Assert.Single(GameObject.FindGameObjectsWithTag("sujeira"));
+        Assert.False(circle.GetComponent<SpriteRenderer>().enabled);
+
+        Player.Seconds(4);                                   // the dirt drains joy after 3 s
+        Assert.InRange(F("alegria1"), 49.4f, 49.7f);
+        Player.Seconds(2.1f);
+        Assert.True(warning.GetComponent<SpriteRenderer>().enabled);
+
+        GameObject click = made.transform.GetChild(0).gameObject;
+        Player.Click(click);                                 // no tool chosen: nothing
+        Player.Seconds(0.6f);
+        Assert.NotNull(GameObject.Find("coco(Clone)"));
+        int dirt = main.sujeira;
+        Player.Click(care[0].gameObject);
+        Player.Frame();
+        Assert.True(circle.GetComponent<SpriteRenderer>().enabled);
+        Player.Click(click);
+        Player.Seconds(0.6f);
+        Assert.Null(GameObject.Find("coco(Clone)"));
+        Assert.Equal(dirt - 1, main.sujeira);
+        Player.Frame();
+        Assert.False(warning.GetComponent<SpriteRenderer>().enabled);
+    }
+
+    static string Ago(double minutes) { return DateTime.Now.AddMinutes(-minutes).ToString(); }
+
+    /// <summary>A countdown digit of the pens screen (contagemSono on a numeroAutomatico) tied to a pen.</summary>
+    static numeroAutomatico SleepDigit(GameObject pen, bool minuto)
+    {
+        GameObject go = Scene.Create(minuto ? "min" : "seg", typeof(contagemSono), typeof(numeroAutomatico));
+        var digit = go.GetComponent<numeroAutomatico>();
+        digit.objetos = new GameObject[5];
+        for (int i = 0; i < 5; i++) digit.objetos[i] = Scene.Create("d" + i);
+        digit.vetor = new Sprite[10];
+        for (int i = 0; i < 10; i++) digit.vetor[i] = new Sprite { name = "n" + i };
+        var count = go.GetComponent<contagemSono>();
+        count.habitat = pen; count.minuto = minuto; count.segundo = !minuto;
+        count.hab0 = pen.GetComponent<Habitat0>() != null; count.hab1 = pen.GetComponent<Habitat1>() != null; count.hab2 = pen.GetComponent<Habitat2>() != null;
+        return digit;
+    }
+
+    [Fact]
+    public void B4_SleepButtonPutsEachSlotToBedAndItsPenWakesItAfter20Minutes()
+    {
+        PlayerPrefs.SetString("habitat1ovoTempo", Ago(120));
+        PlayerPrefs.SetString("habitat2ovoTempo", Ago(120));
+        PlayerPrefs.SetInt("habitat1Ocupado", 1); PlayerPrefs.SetInt("habitat2Ocupado", 1);
+        Type[] pens = { typeof(Habitat0), typeof(Habitat1), typeof(Habitat2) };
+        for (int slot = 0; slot < 3; slot++)
+        {
+            string n = slot == 0 ? "" : slot.ToString();
+            main.digimonNum = slot;
+            Level(2);
+            PlayerPrefs.SetFloat("sono" + n, 5);
+            var botao = Scene.Create<SleepBotao>();
+            Player.Click(botao.gameObject);                  // not sleepy enough: nothing
+            Assert.Equal(2, Application.loadedLevel);
+            PlayerPrefs.SetFloat("sono" + n, 60);
+            Player.Click(botao.gameObject);
+            Assert.Equal(44, Application.loadedLevel);
+            Assert.Equal(1, Int("habitat" + slot + "dormindo"));
+
+            GameObject pen = Scene.Create("pen" + slot, pens[slot]);
+            var zzz = Scene.Create<someSeAcordado>();
+            zzz.Hab0 = slot == 0; zzz.Hab1 = slot == 1; zzz.Hab2 = slot == 2;
+            numeroAutomatico minutes = SleepDigit(pen, true);
+            Player.Frames(2);
+            Assert.Equal(19, minutes.numero);
+            Assert.Equal(1, Int("habitat" + slot + "dormindo"));
+            Assert.True(zzz != null);
+            Player.Click(pen);                               // asleep: the home does not open
+            Assert.Equal(44, Application.loadedLevel);
+
+            // twenty-one minutes later the pens screen opens again
+            PlayerPrefs.SetString("habitat" + slot + "inicioSono", Ago(21));
+            Habitat1.inicioSono = DateTime.Parse(Ago(21));
+            Level(44);
+            pen = Scene.Create("pen" + slot, pens[slot]);
+            zzz = Scene.Create<someSeAcordado>();
+            zzz.Hab0 = slot == 0; zzz.Hab1 = slot == 1; zzz.Hab2 = slot == 2;
+            SleepDigit(pen, true);
+            Player.Frames(2);
+            Assert.Equal(0, Int("habitat" + slot + "dormindo"));
+            Assert.Equal(1, Int("habitat" + slot + "acordou"));
+            Assert.Equal(0, F("sono" + n));
+            Assert.True(zzz == null);
+        }
+        Assert.Contains("Acordou", Player.Logs);
+        var leftover = Scene.Create<ZZZacabar>();
+        Player.Frame();
+        Assert.False(leftover == null);
+        Level(2);
+        Scene.Create<ZZZacabar>();
+        Player.Frame();
+        Assert.Empty(Player.Objects.FindAll(o => o.GetComponent<ZZZacabar>() != null));
+    }
+}
