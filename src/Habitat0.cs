@@ -55,8 +55,9 @@ public class Habitat0 : MonoBehaviour
 		ZZZclone = Instantiate(ZZZ,new Vector3(-4.31f,2.81f,-4.85f),Quaternion.identity) as GameObject;
 		
 		sono = PlayerPrefs.GetFloat("sono");
-		// Parsing throws if the stored start time is missing or not a valid date string.
-		inicioSono = System.DateTime.Parse(PlayerPrefs.GetString("habitat0inicioSono"));
+		// A pet that never slept has no start time stored; TryParse then leaves it unset instead of
+		// throwing (it is only read while habitat0dormindo is 1, which SleepBotao sets with it).
+		System.DateTime.TryParse(PlayerPrefs.GetString("habitat0inicioSono"), out inicioSono);
 	}
 	
 	public virtual void FixedUpdate(){

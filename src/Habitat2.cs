@@ -72,14 +72,15 @@ public class Habitat2 : MonoBehaviour {
 
 	public virtual void Start () {
 		corOvoF();
-		// The stored start time must be a string that DateTime.Parse accepts; the button writes it
-		// with DateTime.Now.ToString(), so both sides use the current culture's format.
-		tempoInicial = DateTime.Parse(PlayerPrefs.GetString("habitat2ovoTempo"));
+		// The egg button writes the start time with DateTime.Now.ToString(), so both sides use the
+		// current culture's format. A pen that never had an egg (or pet that never slept) has no
+		// time stored; TryParse then leaves it unset instead of throwing.
+		DateTime.TryParse(PlayerPrefs.GetString("habitat2ovoTempo"), out tempoInicial);
 		Vector3 tempBarra = barra.transform.localScale;
 		tempBarra.x = 2.3f;
 		barra.transform.localScale = tempBarra;
 		sono = PlayerPrefs.GetFloat("sono2");
-		inicioSono = DateTime.Parse(PlayerPrefs.GetString("habitat2inicioSono"));
+		DateTime.TryParse(PlayerPrefs.GetString("habitat2inicioSono"), out inicioSono);
 		if(PlayerPrefs.GetInt("habitat2dormindo")==1)
 			ZZZclone = (GameObject)Instantiate(ZZZ, new Vector3(digimon.transform.position.x,digimon.transform.position.y+0.3f,-4.85f), Quaternion.identity);
 	}
