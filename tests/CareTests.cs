@@ -221,4 +221,186 @@ public class CareTests : GameTest
         Player.Frame();
         Assert.Empty(Player.Objects.FindAll(o => o.GetComponent<ZZZacabar>() != null));
     }
+
+    [Fact]
+    public void B5_MoodBubblesAndBarFollowNeedsAndAHappyPetGivesAGift()
+    {
+        main.digimonNum = 1;
+        Needs("1", fome: 30, alegria: 20, coco: 0, sono: 0);
+        Comportamento pet = Pet();
+        GameObject icon = Scene.Create("icone", typeof(iconePresente));
+        icon.GetComponent<iconePresente>().imagens = new[] { new Sprite(), new Sprite(), new Sprite(), new Sprite() };
+        Player.MakePrefab(icon);
+        var gift = Scene.Create<presenteFeliz>("presente");
+        gift.presenteSai = icon;
+        Player.MakePrefab(gift.gameObject);
+        pet.presentePrefab = gift.gameObject;
+        var mood = Scene.Create<Mood>();
+        var balao = Scene.Create<BalaoNecessidade>();
+        balao.digimon = pet.gameObject;
+        var bar = Scene.Create("barra", typeof(barraComportamentoNova), typeof(Slider)).GetComponent<barraComportamentoNova>();
+        bar.fome = true;
+        bar.GetComponent<Slider>().maxValue = 100;
+        Player.Frame();
+        Assert.Equal("mal", Comportamento.mood);
+        Assert.Equal(mood.mal, mood.GetComponent<SpriteRenderer>().sprite);
+        Assert.Equal(1, Int("ganhaPresente"));
+        Assert.Equal(30, bar.GetComponent<Slider>().value);
+        Assert.True(balao.ComFome && balao.SemAlegria && !balao.ComSono);
+        Player.Seconds(4);                                   // fome, sujeira, then the joy bubble
+        Assert.Equal(balao.BalaoAlegria, balao.GetComponent<SpriteRenderer>().sprite);
+        Assert.True(balao.GetComponent<SpriteRenderer>().enabled);
+        Player.Seconds(2);
+        Assert.Equal(balao.BalaoFome, balao.GetComponent<SpriteRenderer>().sprite);
+
+        PlayerPrefs.SetFloat("sono1", 96);
+        Needs("1", fome: 100, alegria: 90, coco: 0, sono: 96);
+        Player.Frame();
+        Assert.Equal("pessimo", Comportamento.mood);
+        PlayerPrefs.SetFloat("sono1", 0);
+        Player.Frame();
+        Assert.Equal("otimo", Comportamento.mood);
+        Assert.Equal(0, Int("ganhaPresente"));
+        Player.Seconds(4.9f);
+        Assert.Null(GameObject.Find("presente(Clone)"));
+        Player.Seconds(0.2f);
+        GameObject present = GameObject.Find("presente(Clone)");
+        Assert.NotNull(present);
+        Assert.Equal(pet.transform.position, present.transform.position);
+        Player.Seconds(10);
+        Assert.Single(Player.Objects.FindAll(o => o.name == "presente(Clone)"));
+
+        PlayerPrefs.SetInt("dinheiro", 100);
+        Player.Click(present);
+        Assert.True(present == null);
+        string tipo = GameObject.Find("icone(Clone)").GetComponent<iconePresente>().tipo;
+        if (tipo == "gold") Assert.Equal(150, Int("dinheiro"));
+        else Assert.Equal(1, Int(tipo));
+    }
+
+    [Fact]
+    public void B5_BonusPrizeIsTakenOnceAndItemGiftsCreditOnStart()
+    {
+        PlayerPrefs.SetInt("carne", 2);
+        var prize = Scene.Create<pegaBonusPrize>();
+        prize.item = "carne"; prize.quantidade = 3;
+        var item = Scene.Create<ganhaItem>();
+        item.vaiGanharItemQuandoStartar = true; item.nome = "bit";
+        var shown = Scene.Create<ganhaItem>("mostra");
+        shown.nome = "bit";
+        Player.Frame();
+        Assert.Equal(1, Int("bit"));
+        Player.Click(shown.gameObject);
+        Player.Click(prize.gameObject);
+        Player.Click(prize.gameObject);
+        Assert.Equal(5, Int("carne"));
+        Assert.Equal(0, Application.loadedLevel);
+        Player.Seconds(1);
+        Assert.Equal(2, Application.loadedLevel);
+
+        item = Scene.Create<ganhaItem>();
+        item.vaiGanharItemQuandoStartar = true; item.nome = "maca"; item.quantidade = 2;
+        Player.Frame();
+        Assert.Equal(2, Int("maca"));
+        Player.Click(item.gameObject);
+        Assert.Equal(2, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void B6_PetWithNoLifeDiesAndAPenSlotIsClearedAfterwards()
+    {
+        Needs("", 50, 50, 0, 0, vida: 50);
+        Needs("2", 50, 50, 0, 0, vida: 1);
+        main.digimonNum = 0;
+        Pet();
+        Player.Seconds(3);
+        Assert.Equal(0, Application.loadedLevel);            // alive: no death check left
+
+        main.digimonNum = 2;
+        Level(2);
+        Pet();
+        Player.Seconds(1.9f);
+        Assert.Equal(2, Application.loadedLevel);
+        Player.Seconds(0.2f);
+        Assert.Equal(46, Application.loadedLevel);
+        Assert.Equal(10, F("vida2"));
+        Assert.Equal(50, F("vida"));
+
+        PlayerPrefs.SetInt("habitat2Ocupado", 1); PlayerPrefs.SetInt("habitat2saiuMiner", 1);
+        PlayerPrefs.SetString("nome2", "Koromon");
+        Scene.Create<eventoFimdaMorte>().tempo = 3;
+        Player.Seconds(2.9f);
+        Assert.Equal(1, Int("habitat2Ocupado"));
+        Player.Seconds(0.2f);
+        Assert.Equal(0, Int("habitat2Ocupado"));
+        Assert.Equal(0, Int("habitat2saiuMiner"));
+        Assert.Equal("nada", PlayerPrefs.GetString("nome2"));
+        Assert.Equal(44, Application.loadedLevel);
+
+        main.digimonNum = 0;
+        Scene.Create<eventoFimdaMorte>().tempo = 1;
+        Player.Seconds(1.1f);
+        Assert.Equal(1, Application.loadedLevel);
+    }
+
+    static Digivice Device()
+    {
+        var device = Scene.Create<Digivice>();
+        device.digimon = Scene.Create("Digimon", typeof(SpriteAnimation));
+        return device;
+    }
+
+    [Fact]
+    public void B7_BebeAtLevel3EvolvesOnceAndOneBelowStays()
+    {
+        Level(2);
+        PlayerPrefs.SetString("nome", "Botamon"); PlayerPrefs.SetString("estagio", "bebe");
+        PlayerPrefs.SetInt("level", 3); PlayerPrefs.SetInt("TRpoints", 2); PlayerPrefs.SetString("atributo", "fogo");
+        Digivice device = Device();
+        Player.Frame();
+        Assert.True(device.GetComponent<SpriteRenderer>().enabled);
+        Player.Click(device.gameObject);
+        Assert.Equal("Koromon", PlayerPrefs.GetString("nome"));
+        Assert.Equal("treinamento", PlayerPrefs.GetString("estagio"));
+        Assert.Equal(7, Int("TRpoints"));
+        Assert.Equal(1, Int("Koromon"));
+        Assert.Equal("fogo", PlayerPrefs.GetString("atributo"));
+        Assert.Contains(device.digimon.GetComponent<SpriteAnimation>().sprite1, new[] { device.Koromon1, device.Koromon2 });
+        Assert.NotNull(GameObject.Find(device.explosao.name + "(Clone)"));
+        Player.Frame();
+        Assert.False(device.GetComponent<SpriteRenderer>().enabled);   // Koromon needs level 10
+        Player.Seconds(2.5f);
+        Assert.True(device == null);                                     // level 2 reloaded
+
+        var chart = Scene.Create<mostrarLinhaEvolutiva>();
+        chart.koromon = true;
+        var locked = Scene.Create<mostrarLinhaEvolutiva>("locked");
+        locked.tsunomon = true;
+        main.digimonNum = 1;
+        PlayerPrefs.SetString("nome1", "Gabumonbebe"); PlayerPrefs.SetString("estagio1", "bebe");
+        PlayerPrefs.SetInt("level1", 2); PlayerPrefs.SetInt("TRpoints1", 2);
+        device = Device();
+        Player.Frame();
+        Assert.True(chart.GetComponent<SpriteRenderer>().color.r > 0);
+        Assert.Equal(0, locked.GetComponent<SpriteRenderer>().color.r);
+        Assert.False(device.GetComponent<SpriteRenderer>().enabled);
+        Player.Click(device.gameObject);
+        Assert.Equal("Gabumonbebe", PlayerPrefs.GetString("nome1"));
+        Assert.Equal(2, Int("TRpoints1"));
+
+        Level(2);
+        main.digimonNum = 2;
+        Comportamento.mood = "otimo";
+        PlayerPrefs.SetString("nome2", "Yuramon"); PlayerPrefs.SetString("estagio2", "bebe"); PlayerPrefs.SetInt("level2", 3);
+        device = Device();
+        Scene.Create<ControlaEvolução>().digivice = device.gameObject;
+        Scene.Create<BrilhoEvolução>("brilhoEvo");
+        Player.Seconds(1.1f);
+        Assert.Null(GameObject.Find("brilhoEvo"));
+        Player.Seconds(3.8f);
+        Assert.Equal("Yuramon", PlayerPrefs.GetString("nome2"));
+        Player.Seconds(0.2f);
+        Assert.Equal("Tanemon", PlayerPrefs.GetString("nome2"));
+        Assert.Equal(5, Int("TRpoints2"));
+    }
 }
