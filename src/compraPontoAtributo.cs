@@ -150,6 +150,9 @@ public class compraPontoAtributo : MonoBehaviour{
 				if(PlayerPrefs.GetInt("Som")==1) audio.Play();
 			}
 		}
+		// main.Save writes the slot's stats from main's fields, so they are reloaded from the keys
+		// just raised; otherwise the next Save would undo the bought points.
+		main.Load();
 		// Runs after every click, even when no point was spent.
 		StartCoroutine(main.recalculaItens());
 	}

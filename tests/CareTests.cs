@@ -403,4 +403,127 @@ public class CareTests : GameTest
         Assert.Equal("Tanemon", PlayerPrefs.GetString("nome2"));
         Assert.Equal(5, Int("TRpoints2"));
     }
+
+    /// <summary>The pens screen (level 44): mainPen, the three pens and a camera.</summary>
+    static (GameObject cam, Habitat0 h0, Habitat1 h1, Habitat2 h2, mainPen pens) PensScreen(bool withPen1 = true)
+    {
+        GameObject cam = Scene.Create("camera", typeof(Camera));
+        var h0 = Scene.Create<Habitat0>();
+        var h1 = withPen1 ? Scene.Create<Habitat1>() : null;
+        var h2 = Scene.Create<Habitat2>();
+        if (h1 != null) h1.Camera = cam;
+        h2.Camera = cam;
+        var pens = Scene.Create<mainPen>();
+        if (h1 != null) pens.habitat1 = h1.gameObject;
+        pens.habitat2 = h2.gameObject;
+        return (cam, h0, h1, h2, pens);
+    }
+
+    [Fact]
+    public void B8_EmptyPensTakeAnOwnedEggThatHatchesInAnHourAndOpensItsHome()
+    {
+        Player.Click(Scene.Create("newGame", typeof(newGame)));
+        Player.Seconds(0.5f);
+        Level(44);
+        var s = PensScreen(withPen1: false);                // a fresh game: no egg or sleep times stored
+        var yellow = Scene.Create<novoOvoYellow>();
+        yellow.Camera = s.cam;
+        Player.Frame();
+        Assert.False(s.h2.digimon.GetComponent<SpriteRenderer>().enabled);
+        Player.Click(s.h2.gameObject);
+        Assert.Equal(-17.5f, s.cam.transform.position.y);
+        Assert.Equal(2, mainPen.habitatEscolhido);
+        Player.Click(yellow.gameObject);                     // no yellow egg owned: nothing
+        Assert.Equal("nada", PlayerPrefs.GetString("nome2"));
+        PlayerPrefs.SetInt("ovoYellow", 1);
+        Player.Click(yellow.gameObject);
+        Assert.Equal("Botamon", PlayerPrefs.GetString("nome2"));
+        Assert.Equal("bebe", PlayerPrefs.GetString("estagio2"));
+        Assert.Equal(10, Int("hp2"));
+        Assert.Equal(0, Int("ovoYellow"));
+        Assert.Equal(0, mainPen.habitatEscolhido);
+        Assert.Equal(0, s.cam.transform.position.y);
+        Player.Frame();
+        Assert.True(s.h2.ovo.GetComponent<SpriteRenderer>().enabled);
+        Assert.Equal(s.h2.yellow, s.h2.ovo.GetComponent<SpriteRenderer>().sprite);
+        Assert.InRange(s.h2.tempoRestanteChocar, 3595, 3600);
+        Player.Click(s.h2.gameObject);                       // still an egg: the home does not open
+        Assert.Equal(44, Application.loadedLevel);
+        Assert.Equal(0, main.digimonNum);
+
+        // pen 1 is empty again after its last pet died; its egg was laid an hour ago
+        PlayerPrefs.SetString("habitat1ovoTempo", DateTime.Now.AddMinutes(-70).ToString());
+        PlayerPrefs.SetInt("ovoRed", 2);
+        PlayerPrefs.SetInt("habitat1", 1);
+        PlayerPrefs.SetString("habitat2ovoTempo", DateTime.Now.AddMinutes(-61).ToString());
+        Level(44);
+        s = PensScreen();
+        var red = Scene.Create<novoOvoRed>();
+        red.Camera = s.cam;
+        var count = Scene.Create("count", typeof(contagemChocaOvo), typeof(numeroAutomatico));
+        count.GetComponent<numeroAutomatico>().objetos = new GameObject[5];
+        for (int i = 0; i < 5; i++) count.GetComponent<numeroAutomatico>().objetos[i] = Scene.Create("d" + i);
+        count.GetComponent<numeroAutomatico>().vetor = new Sprite[10];
+        for (int i = 0; i < 10; i++) count.GetComponent<numeroAutomatico>().vetor[i] = new Sprite();
+        var c = count.GetComponent<contagemChocaOvo>();
+        c.hab2 = true; c.minuto = true; c.habitat = s.h2.gameObject;
+        Player.Frame();                                      // pen 2's hour is over: it hatches
+        Assert.Equal(0, Int("habitat2ovoChocando"));
+        Assert.True(s.h1 == null);                           // level 44 reloaded
+
+        s = PensScreen();
+        red = Scene.Create<novoOvoRed>();
+        red.Camera = s.cam;
+        Player.Frame();
+        Assert.Equal(15, s.h2.transform.position.y);         // mainPen: the "habitat1" flag raises pen 2
+        Assert.True(s.h2.digimon.GetComponent<SpriteRenderer>().enabled);
+        Player.Click(s.h1.gameObject);
+        Assert.Equal(1, mainPen.habitatEscolhido);
+        Player.Click(red.gameObject);
+        Assert.Equal("Gabumonbebe", PlayerPrefs.GetString("nome1"));
+        Assert.Equal(1, Int("ovoRed"));
+        Assert.Equal("Botamon", PlayerPrefs.GetString("nome2"));
+        Player.Frame();
+        Assert.Equal(s.h1.red, s.h1.ovo.GetComponent<SpriteRenderer>().sprite);
+
+        Player.Click(s.h2.gameObject);
+        Assert.Equal(2, main.digimonNum);
+        Assert.Equal(10, main.hp);
+        Assert.Equal(2, Application.loadedLevel);
+        Level(44);
+        s = PensScreen();
+        Player.Click(s.h0.gameObject);
+        Assert.Equal(0, main.digimonNum);
+        Assert.Equal(2, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void B9_TrainingPointsBuyStatsUpToTheCap()
+    {
+        main.digimonNum = 1;
+        PlayerPrefs.SetInt("TRpoints1", 3);
+        PlayerPrefs.SetInt("hp1", 10); PlayerPrefs.SetInt("stamina1", 5); PlayerPrefs.SetInt("power1", 199);
+        main.Load();
+        var hp = Scene.Create<compraPontoAtributo>("hp"); hp.hp = true;
+        var sp = Scene.Create<compraPontoAtributo>("sp"); sp.sp = true;
+        var at = Scene.Create<compraPontoAtributo>("at"); at.at = true;
+        Player.Frame();
+        Assert.Equal(1, hp.GetComponent<SpriteRenderer>().color.a);
+        Player.Click(hp.gameObject);
+        Player.Click(sp.gameObject);
+        Assert.Equal(11, Int("hp1")); Assert.Equal(6, Int("stamina1"));
+        Assert.Equal(1, Int("TRpoints1"));
+        Player.Click(at.gameObject);                         // power is at the cap: no point spent
+        Assert.Equal(199, Int("power1"));
+        Assert.Equal(1, Int("TRpoints1"));
+        Player.Click(hp.gameObject);
+        Assert.Equal(12, Int("hp1"));
+        Assert.Equal(0, Int("TRpoints1"));
+        Assert.Equal(0.2f, hp.GetComponent<SpriteRenderer>().color.a);
+        Player.Click(hp.gameObject);                         // no points left
+        Assert.Equal(12, Int("hp1"));
+
+        main.Save();                                         // e.g. going to a stage keeps the bought points
+        Assert.Equal(12, Int("hp1")); Assert.Equal(6, Int("stamina1"));
+    }
 }
