@@ -381,8 +381,8 @@ public class CareTests : GameTest
         PlayerPrefs.SetInt("level1", 2); PlayerPrefs.SetInt("TRpoints1", 2);
         device = Device();
         Player.Frame();
-        Assert.True(chart.GetComponent<SpriteRenderer>().color.r > 0);
-        Assert.Equal(0, locked.GetComponent<SpriteRenderer>().color.r);
+        Assert.NotEqual(new Color(0, 0, 0, 255), chart.GetComponent<SpriteRenderer>().color);
+        Assert.Equal(new Color(0, 0, 0, 255), locked.GetComponent<SpriteRenderer>().color);
         Assert.False(device.GetComponent<SpriteRenderer>().enabled);
         Player.Click(device.gameObject);
         Assert.Equal("Gabumonbebe", PlayerPrefs.GetString("nome1"));
