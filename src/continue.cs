@@ -73,8 +73,9 @@ public class @continue : UnityEngine.MonoBehaviour
 						if(UnityEngine.PlayerPrefs.GetInt("Som") == 1)audio.Play();
 						// The half second wait lets the click sound play before the scene changes.
 						yield return new UnityEngine.WaitForSeconds(0.5f);
-						// A sleeping habitat 0 goes to its own scene and skips loading slot 0.
-						if(UnityEngine.PlayerPrefs.GetInt("habitat0dormindo") == 1)UnityEngine.Application.LoadLevel(44);
+						// A sleeping habitat 0 goes to the pens scene; slot 0's stats are loaded first so a
+						// main.Save there (a pen waking) keeps them.
+						if(UnityEngine.PlayerPrefs.GetInt("habitat0dormindo") == 1){main.Load();UnityEngine.Application.LoadLevel(44);}
 						else
 							{
 								// Slot 0 is set in memory and in prefs before Load so the loaded

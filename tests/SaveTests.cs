@@ -89,6 +89,21 @@ public class SaveTests : GameTest
     }
 
     [Fact]
+    public void A2_ContinueWithPen0AsleepOpensThePensWithSlot0Loaded()
+    {
+        PlayerPrefs.SetInt("novaFormulaStatus", 1);
+        PlayerPrefs.SetInt("jogoSalvo1", 1);
+        PlayerPrefs.SetInt("habitat0dormindo", 1);
+        PlayerPrefs.SetInt("power", 12);
+        var button = Scene.Create("continue", typeof(@continue));
+        Player.Frame();
+        Player.Click(button);
+        Player.Seconds(0.5f);
+        Assert.Equal(44, Application.loadedLevel);
+        Assert.Equal(12, main.power);
+    }
+
+    [Fact]
     public void A6_DemoEndsAfter1200SecondsAndClosesContinue()
     {
         PlayerPrefs.SetInt("jogoSalvo1", 1);
