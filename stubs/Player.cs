@@ -106,10 +106,17 @@ namespace StandIn
             toDestroy.Clear();
             if (levelToLoad.HasValue)
             {
-                foreach (GameObject go in Objects.ToArray()) if (!go.keep) Remove(go);
+                foreach (GameObject go in Objects.ToArray()) if (!Kept(go)) Remove(go);
                 Application.loadedLevel = levelToLoad.Value;
                 levelToLoad = null;
             }
+        }
+
+        // DontDestroyOnLoad keeps an object with all its children.
+        static bool Kept(GameObject go)
+        {
+            for (Transform t = go.transform; t != null; t = t.parent) if (t.gameObject.keep) return true;
+            return false;
         }
 
         static IEnumerable<MonoBehaviour> Scripts(GameObject only = null)
