@@ -40,6 +40,7 @@ public static class Program
                 continue;
             }
             if (s == "--tag") { current.tag = Next(); continue; }
+            if (s == "--prefab") { Player.MakePrefab(Find(Next())); continue; }
             if (s == "--set") { var kv = Split(Next()); Scene.SetStatic(kv[0], kv[1]); continue; }
             if (s == "--pref") { var kv = Split(Next()); Scene.SetPref(kv[0], kv[1]); continue; }
             if (!s.StartsWith("--")) { var kv = Split(s); Scene.Set(current, kv[0], kv[1]); continue; }
