@@ -194,4 +194,198 @@ public class BattleTests : GameTest
         Player.Seconds(1.6f);
         Assert.Equal(1, Count("results(Clone)"));
     }
+
+    [Fact]
+    public void D3_BoostChosenThenDigiviceMegaBoostAndTheBoostFired()
+    {
+        Level(5);
+        PlayerPrefs.SetInt("coragem", 1);
+        var escolhe = Scene.Create<escolheBM>("escolheBM");
+        var coragem = Scene.Create<BMStageSelect>("coragem");
+        coragem.coragem = true;
+        coragem.cameraStage = escolhe.cameraStage;
+        coragem.cameraBM = escolhe.cameraEscolha;
+        Player.Add(escolhe.cameraStage, typeof(Camera));
+        Player.Add(escolhe.cameraEscolha, typeof(Camera));
+        var sinceridade = Scene.Create<BMStageSelect>("sinceridade");
+        sinceridade.sinceridade = true;
+        Player.Frame();
+        Assert.Equal(-20f, sinceridade.transform.position.x);  // not owned: moved off
+        Assert.Equal(0f, coragem.transform.position.x);
+        Player.Click(escolhe.gameObject);
+        Assert.True(escolhe.cameraEscolha.GetComponent<Camera>().enabled);
+        Player.Click(coragem.gameObject);
+        Assert.Equal("coragem", main.BM);
+        Assert.False(escolhe.cameraEscolha.GetComponent<Camera>().enabled);
+        Assert.True(escolhe.cameraStage.GetComponent<Camera>().enabled);
+
+        PlayerPrefs.SetInt("hp", 10);
+        PlayerPrefs.SetString("estagio", "rookie");
+        mainS.faseEscolhida = 3;
+        var (b, digimon, botao, skill) = Battle(1, 30);
+        Scene.Create("Esquiva", typeof(Esquiva)).GetComponent<Esquiva>().digimon = digimon;
+        var digivice = Scene.Create<Digivice>("digivice");
+        var bm = Scene.Create<BMBatalha>("bm");
+        bm.coragem = true;
+        bm.digimon = digimon;
+        bm.coragemAnim.name = "coragemAnim";
+        Player.MakePrefab(bm.coragemAnim);
+        Player.Frame();
+        mainB.HP = 5;
+        Player.Click(digivice.gameObject);                    // gauge not full: no boost
+        Assert.False(mainB.MegaEvolucao);
+        for (int i = 0; i < 4; i++) Player.Touch(digimon, Scene.Create("powerup" + i).Tagged("powerup"));
+        Assert.Equal(100f, mainB.evoGauge);
+        Player.Frame();
+        Assert.True(digivice.GetComponent<SpriteRenderer>().enabled);
+        Player.Click(digivice.gameObject);
+        Assert.True(mainB.MegaEvolucao);
+        Assert.Equal(20, mainB.HP);
+        Assert.Equal(0f, mainB.evoGauge);
+        Player.Frame();
+        Assert.False(digivice.GetComponent<SpriteRenderer>().enabled);
+        Assert.Equal(bm.posx + 20, bm.transform.position.y);  // boost button hidden
+
+        for (int i = 0; i < 4; i++) Player.Touch(digimon, Scene.Create("powerupB" + i).Tagged("powerup"));
+        Player.Frame();
+        Assert.Equal(bm.posx, bm.transform.position.y);
+        float x = digimon.transform.position.x;
+        Player.Click(bm.gameObject);
+        Assert.Equal(0f, mainB.evoGauge);
+        Assert.Equal(x + 20, digimon.transform.position.x);
+        Assert.Equal(1, Count("coragemAnim(Clone)"));
+        Player.Seconds(5.4f);
+        Assert.Equal(x, digimon.transform.position.x);
+        Assert.Equal(0, Count("coragemAnim(Clone)"));
+    }
+
+    [Fact]
+    public void D4_TwoSkillsSetForSlot1AndBackToStageSelect()
+    {
+        Level(5);
+        main.digimonNum = 1;
+        Player.Click(Scene.Create("setSkill", typeof(setSkill)));
+        Assert.Equal(1, Int("stageSelect"));
+        Assert.Equal(5, Int("sceneDeAntes"));
+        Assert.Equal(20, Application.loadedLevel);
+
+        PlayerPrefs.SetInt("iceRain", 1);
+        Scene.Create("mainSetskill", typeof(mainSetskill));
+        var normal = Scene.Create<escolheSkill>("normal");
+        normal.nomeskill = "normal";
+        var iceRain = Scene.Create("iceRain", typeof(escolheSkill), typeof(SkillsBlock));
+        iceRain.GetComponent<escolheSkill>().nomeskill = iceRain.GetComponent<SkillsBlock>().nomeSkill = "iceRain";
+        var darkSphere = Scene.Create("darkSphere", typeof(escolheSkill), typeof(SkillsBlock));
+        darkSphere.GetComponent<escolheSkill>().nomeskill = darkSphere.GetComponent<SkillsBlock>().nomeSkill = "darkSphere";
+        var pronto = Scene.Create("pronto", typeof(SetarSkillsCompleto));
+        Player.Frame();
+        Assert.Equal("nada", main.tiro1);
+        Assert.Equal(0f, iceRain.transform.position.y);        // bought: in place
+        Assert.True(darkSphere.transform.position.y > 0);     // not bought: moved away
+        Assert.Equal(0.1f, normal.GetComponent<SpriteRenderer>().color.a, 3);
+        Assert.Equal(-20f, pronto.transform.position.x);
+
+        Player.Click(normal.gameObject);
+        Player.Click(iceRain);
+        Player.Click(normal.gameObject);                      // both chosen: ignored
+        Assert.Equal("normal", main.tiro1);
+        Assert.Equal("iceRain", main.tiro2);
+        Assert.Equal("normal", PlayerPrefs.GetString("tiro11"));
+        Assert.Equal("iceRain", PlayerPrefs.GetString("tiro21"));
+        Assert.Equal("", PlayerPrefs.GetString("tiro1"));
+        Assert.Equal(1f, iceRain.GetComponent<SpriteRenderer>().color.a);
+        Assert.Equal(-6.35f, pronto.transform.position.x);
+        Player.Click(pronto);
+        Assert.Equal(5, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void D7_TagBattlePaidSkillsSetAndMembersSwapped()
+    {
+        Level(59);
+        PlayerPrefs.SetInt("dinheiro", 60);
+        PlayerPrefs.SetInt("habitat2Ocupado", 1);
+        PlayerPrefs.SetInt("habitat1Ocupado", 1);
+        PlayerPrefs.SetInt("habitat1ovoChocando", 1);
+        var membro2 = Scene.Create<setSkillTagBattle>("membro2");
+        membro2.digimon2 = true;
+        var membro3 = Scene.Create<setSkillTagBattle>("membro3");
+        membro3.digimon3 = true;
+        var confirma = Scene.Create("confirma", typeof(botaoCOnfirmaTagBattle));
+        Player.Frame();
+        Assert.Equal(-0.56f, membro2.transform.position.y);   // pen 2 holds a pet
+        Assert.Equal(0f, membro3.transform.position.y);       // pen 1 still hatching
+        Player.Click(confirma);                               // 60 gold: not enough
+        Assert.Equal(59, Application.loadedLevel);
+        Assert.Equal(60, Int("dinheiro"));
+
+        Player.Click(membro2.gameObject);                     // member 2 is pet 2: its skills
+        Assert.True(main.tagBattle);
+        Assert.Equal(2, main.digimonNum);
+        Assert.Equal(20, Application.loadedLevel);
+        PlayerPrefs.SetString("tiro12", "iceRain");
+        Player.Click(Scene.Create("pronto", typeof(SetarSkillsCompleto)));
+        Assert.Equal(59, Application.loadedLevel);
+        Assert.False(main.tagBattle);
+        Assert.Equal(0, main.digimonNum);
+
+        PlayerPrefs.SetInt("dinheiro", 150);
+        Player.Click(Scene.Create("confirma", typeof(botaoCOnfirmaTagBattle)));
+        Assert.Equal(50, Int("dinheiro"));
+        Assert.Equal(60, Application.loadedLevel);
+
+        PlayerPrefs.SetInt("hp", 10);
+        PlayerPrefs.SetInt("hp2", 15);
+        PlayerPrefs.SetInt("power", 4);
+        PlayerPrefs.SetInt("power2", 9);
+        PlayerPrefs.SetString("tiro1", "normal");
+        System.Type[] anim = { typeof(SpriteAnimation) };
+        var ativo = Scene.Create("Digimon", typeof(SpriteAnimation));
+        var d1 = Scene.Create("d1", anim);
+        var d2 = Scene.Create("d2", anim);
+        var b = Scene.Create<mainB>("mainB");
+        b.digimon = ativo;
+        b.digimonAtivoS = ativo;
+        b.digimon1 = d1;
+        swapDigi Swap(string name, bool one, bool two, bool three)
+        {
+            var s = Scene.Create<swapDigi>(name);
+            s.digi1 = one; s.digi2 = two; s.digi3 = three;
+            s.digimonAtivo = ativo; s.digimon1 = d1; s.digimon2 = d2; s.digimon3 = Scene.Create("d3", anim);
+            return s;
+        }
+        var swap1 = Swap("swap1", true, false, false);
+        var swap2 = Swap("swap2", false, true, false);
+        var swap3 = Swap("swap3", false, false, true);
+        Player.Seconds(0.2f);
+        Assert.True(mainB.tagBattle);
+        Assert.Equal(20, mainB.HP);
+        Assert.False(swapDigi.digi3vivo);
+        mainB.HP = 12;                                        // member 1 took hits
+
+        Player.Click(swap2.gameObject);
+        Player.Seconds(0.2f);
+        Assert.Equal(2, mainB.digimonAtivo);
+        Assert.Equal(30, mainB.HP);
+        Assert.Equal(12, mainB.HP1);
+        Assert.Equal(9, main.power);
+        Assert.Equal("iceRain", main.tiro1);
+        Assert.Equal(2, main.digimonNum);
+
+        Player.Click(swap3.gameObject);                       // member 3 cannot fight
+        Player.Seconds(0.2f);
+        Assert.Equal(2, mainB.digimonAtivo);
+
+        Player.Click(swap1.gameObject);
+        Player.Seconds(0.2f);
+        Assert.Equal(1, mainB.digimonAtivo);
+        Assert.Equal(12, mainB.HP);
+        Assert.Equal(4, main.power);
+        Assert.Equal("normal", main.tiro1);
+    }
+}
+
+static class Tags
+{
+    public static GameObject Tagged(this GameObject go, string tag) { go.tag = tag; return go; }
 }
