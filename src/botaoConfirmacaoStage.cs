@@ -34,6 +34,8 @@ public class botaoConfirmacaoStage : MonoBehaviour {
 		Comportamento.sono += 10;
 		
 		main.Save();
+		// A stage played from here is not a mission, whatever the mission board last set.
+		PlayerPrefs.SetInt("ehMissao", 0);
 		
 		// Each stage number maps to a fixed build index that is not contiguous: stages 1-5 go to
 		// 6-10, 6-7 to 12-13, 8-10 to 16-18, 11-25 to 21-35 and 26-28 to 65-67. A value of 0 or

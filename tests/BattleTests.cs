@@ -81,7 +81,9 @@ public class BattleTests : GameTest
         Assert.Equal(Color.red, desafio.GetComponent<SpriteRenderer>().color);
 
         Player.Click(fase3.gameObject);
+        PlayerPrefs.SetInt("ehMissao", 1);      // the mission board was visited before
         Player.Click(confirma);
+        Assert.Equal(0, Int("ehMissao"));
         Assert.Equal(10f, Comportamento.sono);
         Assert.Equal(12, Int("power"));
         Assert.Equal(8, Application.loadedLevel);
