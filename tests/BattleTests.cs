@@ -5,19 +5,6 @@ using Xunit;
 
 public class BattleTests : GameTest
 {
-    static GameObject Prefab(string name, string tag, params System.Type[] components)
-    {
-        GameObject go = Scene.Create(name, components);
-        go.tag = tag;
-        Player.MakePrefab(go);
-        return go;
-    }
-
-    static int Count(string name)
-    {
-        return Player.Objects.FindAll(go => go.name == name).Count;
-    }
-
     [Fact]
     public void D1_StagePickedShownConfirmedInChallengeModeLoadsItsLevel()
     {

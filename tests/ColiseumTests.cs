@@ -6,13 +6,6 @@ using Xunit;
 
 public class ColiseumTests : GameTest
 {
-    static GameObject Prefab(string name, params System.Type[] scripts)
-    {
-        GameObject go = Scene.Create(name, scripts);
-        Player.MakePrefab(go);
-        return go;
-    }
-
     [Fact]
     public void D8_ColiseumFeeDifficultyScanCostAndPrizeByRank()
     {
@@ -35,13 +28,13 @@ public class ColiseumTests : GameTest
         Assert.Equal(114, Application.loadedLevel);
 
         PlayerPrefs.SetInt("scanEnergy", 4);
-        GameObject boss = Prefab("C_SkullGreymon", typeof(Enemy));
+        GameObject boss = Prefab("C_SkullGreymon", "Untagged", typeof(Enemy));
         boss.tag = "enemyColiseum";
         boss.GetComponent<Enemy>().HP = 20;
         var arena = Scene.Create<mainColiseum>("coliseum");
         arena.boss = new[] { boss };
         var scanner = Scene.Create<coliderPraScanear>("scanner");
-        scanner.scan = Prefab("scan", typeof(scan));
+        scanner.scan = Prefab("scan", "Untagged", typeof(scan));
         scanner.cloneScan = null;
         Player.Seconds(0.6f);
         Assert.Equal(30, arena.enemy.GetComponent<Enemy>().HP);
@@ -150,7 +143,7 @@ public class ColiseumTests : GameTest
         foreach (GameObject s in stars.stars) s.GetComponent<SpriteRenderer>().enabled = false;
         var gift = Scene.Create<abreGift>("gift");
         gift.gifts = new[] { new Sprite() };
-        gift.rank1prize = new[] { Prefab("prize") };
+        gift.rank1prize = new[] { Prefab("prize", "Untagged") };
         var streak = Scene.Create<abreGiftStreak>("streak");
         streak.rank1 = true;
         Player.Frame();
@@ -188,9 +181,9 @@ public class ColiseumTests : GameTest
     {
         Level(60);
         mainB.tagBattle = true;
-        GameObject enemy = Prefab("inimigo", typeof(Enemy));
+        GameObject enemy = Prefab("inimigo", "Untagged", typeof(Enemy));
         enemy.GetComponent<Enemy>().HP = 1;
-        enemy.GetComponent<Enemy>().danoPref = Prefab("dano", typeof(DanoUI));
+        enemy.GetComponent<Enemy>().danoPref = Prefab("dano", "Untagged", typeof(DanoUI));
         var spawner = Scene.Create<invocadorDeMonstrosDireita>("spawner");
         spawner.inimigo1 = enemy;
         var label = Scene.Create("pontos", typeof(mudaPontos), typeof(Text));

@@ -35,6 +35,16 @@ public abstract class GameTest : IDisposable
 
     protected static void Level(int level) { Application.LoadLevel(level); Player.Frame(); }
     protected static int Int(string key) { return PlayerPrefs.GetInt(key); }
+    protected static int Count(string name) { return Player.Objects.FindAll(go => go.name == name).Count; }
+
+    /// <summary>An object with the given tag and components kept out of the scene, as a prefab.</summary>
+    protected static GameObject Prefab(string name, string tag, params Type[] components)
+    {
+        GameObject go = Scene.Create(name, components);
+        go.tag = tag;
+        Player.MakePrefab(go);
+        return go;
+    }
 
     public void Dispose()
     {

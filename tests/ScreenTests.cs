@@ -311,13 +311,6 @@ public class ScreenTests : GameTest
         }
     }
 
-    static int Count(string name)
-    {
-        int n = 0;
-        foreach (GameObject go in Player.Objects) if (go.name == name) n++;
-        return n;
-    }
-
     [Fact]
     public void F4_ConditionNoticesFollowHealthPointsLevelAndMission()
     {

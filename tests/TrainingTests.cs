@@ -4,14 +4,6 @@ using Xunit;
 
 public class TrainingTests : GameTest
 {
-    static GameObject Prefab(string name, string tag, params System.Type[] components)
-    {
-        GameObject go = Scene.Create(name, components);
-        go.tag = tag;
-        Player.MakePrefab(go);
-        return go;
-    }
-
     [Fact]
     public void C1_AT_ShotsOnTheTargetScoreAndTheResultRaisesPower()
     {
