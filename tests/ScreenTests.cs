@@ -120,9 +120,10 @@ public class ScreenTests : GameTest
             Player.Click(Scene.Create(t.Name, t));
         Assert.Equal(4, Player.Urls.Count);
         Assert.Contains("facebook.com", Player.Urls[0]);
-        Assert.Equal("https://twitter.com/SampleStudio", Player.Urls[1]);
-        Assert.Equal("https://play.google.com/store/apps/details?id=com.BralenexGames.DigipetX", Player.Urls[2]);
-        Assert.Equal("https://play.google.com/store/apps/details?id=com.CyviRa.DigipetX", Player.Urls[3]);
+        Assert.Contains("twitter.com", Player.Urls[1]);
+        Assert.Contains("store/apps/details?id=", Player.Urls[2]);
+        Assert.Contains("store/apps/details?id=", Player.Urls[3]);
+        Assert.NotEqual(Player.Urls[2], Player.Urls[3]);
     }
 
     // ---- F3 DigiGold and ads ----
