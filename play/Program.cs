@@ -52,6 +52,8 @@ public static class Program
                 filled = true;
             }
             if (s == "--click") Player.Click(Find(Next()));
+            else if (s == "--down") Player.Down(Find(Next()));
+            else if (s == "--up") Player.Up(Find(Next()));
             else if (s == "--touch") Player.Touch(Find(Next()), Find(Next()));
             else if (s == "--press") Player.Press(Next());
             else if (s == "--frames") Player.Frames(int.Parse(Next()));

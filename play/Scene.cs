@@ -72,7 +72,7 @@ public static class Scene
         return null;
     }
 
-    /// <summary>Sets a field of one of the object's components from text: a number, true/false, text, @object, or an array's length.</summary>
+    /// <summary>Sets a field of one of the object's components from text: a number, true/false, text, @object, an array's length or @A,@B.</summary>
     public static void Set(GameObject go, string field, string text)
     {
         foreach (Component c in Player.Components(go))
@@ -92,6 +92,13 @@ public static class Scene
 
     public static object Parse(Type type, string text, string name)
     {
+        if (type.IsArray && text.StartsWith("@"))
+        {
+            string[] items = text.Split(',');
+            Array a = Array.CreateInstance(type.GetElementType(), items.Length);
+            for (int i = 0; i < items.Length; i++) a.SetValue(Parse(type.GetElementType(), items[i], name), i);
+            return a;
+        }
         if (type.IsArray) return Placeholder(type, name, int.Parse(text));
         if (typeof(Object).IsAssignableFrom(type))
         {

@@ -23,7 +23,7 @@ namespace StandIn
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<(MonoBehaviour target, string method, float due)> invokes = new List<(MonoBehaviour, string, float)>();
         static readonly List<Object> toDestroy = new List<Object>();
-        static readonly List<GameObject> clicks = new List<GameObject>();
+        static readonly List<(GameObject go, string[] messages)> mouse = new List<(GameObject, string[])>();
         static readonly List<(GameObject, GameObject)> touches = new List<(GameObject, GameObject)>();
         static int frame;
 
@@ -32,7 +32,7 @@ namespace StandIn
         {
             foreach (GameObject go in Objects) go.destroyed = true;
             Objects.Clear(); Logs.Clear(); Urls.Clear(); Ads.Clear(); Errors.Clear(); pressed.Clear();
-            started.Clear(); coroutines.Clear(); invokes.Clear(); toDestroy.Clear(); clicks.Clear(); touches.Clear();
+            started.Clear(); coroutines.Clear(); invokes.Clear(); toDestroy.Clear(); mouse.Clear(); touches.Clear();
             Clock = 0; frame = 0; levelToLoad = null;
             Application.loadedLevel = level;
             Time.deltaTime = deltaTime;
@@ -68,7 +68,10 @@ namespace StandIn
         }
 
         // ---- the host's input ----
-        public static void Click(GameObject go) { clicks.Add(go); Frame(); }
+        public static void Click(GameObject go) { mouse.Add((go, new[] { "OnMouseDown", "OnMouseUp" })); Frame(); }
+        /// <summary>Presses (Down) or releases (Up) the object; the frames run in between count as held.</summary>
+        public static void Down(GameObject go) { mouse.Add((go, new[] { "OnMouseDown" })); Frame(); }
+        public static void Up(GameObject go) { mouse.Add((go, new[] { "OnMouseUp" })); Frame(); }
         public static void Touch(GameObject a, GameObject b) { touches.Add((a, b)); Frame(); }
         public static void Press(string button) { pressed.Add(button); Frame(); }
         public static void Frames(int count) { for (int i = 0; i < count; i++) Frame(); }
@@ -88,10 +91,10 @@ namespace StandIn
             foreach (MonoBehaviour mb in Scripts()) if (mb.enabled) Send(mb, "FixedUpdate");
             foreach (var (a, b) in touches.ToArray()) { Contact(a, b); Contact(b, a); }
             touches.Clear();
-            foreach (GameObject go in clicks.ToArray())
-                foreach (string message in new[] { "OnMouseDown", "OnMouseUp" })
+            foreach (var (go, messages) in mouse.ToArray())
+                foreach (string message in messages)
                     foreach (MonoBehaviour mb in Scripts(go)) if (mb.enabled) Send(mb, message);
-            clicks.Clear();
+            mouse.Clear();
             foreach (MonoBehaviour mb in Scripts()) if (mb.enabled) Send(mb, "Update");
             pressed.Clear();
             foreach (var inv in invokes.ToArray())
