@@ -185,6 +185,35 @@ public class BattleTests : GameTest
     }
 
     [Fact]
+    public void D2_DodgeHeldLiftsThePetAndSpendsStaminaUntilTiredWhenNoShotFiresForThreeSeconds()
+    {
+        PlayerPrefs.SetInt("stamina", 5);
+        PlayerPrefs.SetString("tiro1", "normal");
+        mainS.faseEscolhida = 3;
+        var (b, digimon, botao, skill) = Battle(1, 30);
+        var esquiva = Scene.Create<Esquiva>("Esquiva");
+        esquiva.digimon = digimon;
+        Player.Down(esquiva.gameObject);
+        Esquiva.delay = true;               // its Start cleared what mainB's start-up second had set
+        Player.Frames(50);
+        Assert.Equal(4.08f, digimon.transform.position.y, 2);   // stops once at Y + altura
+        Assert.Equal(43.5f, mainB.SP, 1);                       // 0.13 a step while held
+
+        for (int f = 0; f < 400 && !Esquiva.cansado; f++) Player.Frame();
+        Assert.Equal(10f, mainB.SP, 0);
+        Player.Click(botao.gameObject);                         // tired: no shot
+        Assert.Empty(GameObject.FindGameObjectsWithTag("tiroBatalha"));
+        Player.Frames(40);                                      // still held, but the pet sinks
+        Assert.Equal(0f, digimon.transform.position.y, 1);
+
+        Player.Up(esquiva.gameObject);
+        Player.Seconds(3);
+        Assert.False(Esquiva.cansado);
+        Player.Click(botao.gameObject);
+        Assert.Single(GameObject.FindGameObjectsWithTag("tiroBatalha"));
+    }
+
+    [Fact]
     public void D3_BoostChosenThenDigiviceMegaBoostAndTheBoostFired()
     {
         Level(5);

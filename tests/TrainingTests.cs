@@ -137,11 +137,11 @@ public class TrainingTests : GameTest
 
         Player.Frame();
         Assert.Equal(500, mainST.pontosST);
-        Player.Send(esquiva, "OnMouseDown");                 // held down: the pet jumps
+        Player.Down(esquiva.gameObject);                     // held down: the pet jumps
         Player.Frames(360);
         Assert.Equal(3.36f, digimon.transform.position.y, 2);
         Assert.Equal(140, mainST.pontosST);
-        Player.Send(esquiva, "OnMouseUp");
+        Player.Up(esquiva.gameObject);
         Player.Frames(30);
         Assert.Equal(0f, digimon.transform.position.y, 2);
 
