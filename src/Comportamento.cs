@@ -252,8 +252,8 @@ public class Comportamento : MonoBehaviour
 		{
 			Application.LoadLevel(46);
 			PlayerPrefs.SetFloat("vida", (float)10);
-			// The check repeats every 2 s only after a death; when life is above 1 it is not
-			// rescheduled here.
+			// The check repeats every 2 s; when life is above 1 it is rescheduled at the end of
+			// this method.
 			Invoke("verificarMorte", (float)2);
 		}
 		if (!(PlayerPrefs.GetFloat("vida1") > 1) && main.digimonNum == 1)
@@ -266,6 +266,10 @@ public class Comportamento : MonoBehaviour
 		{
 			Application.LoadLevel(46);
 			PlayerPrefs.SetFloat("vida2", (float)10);
+			Invoke("verificarMorte", (float)2);
+		}
+		if (!IsInvoking("verificarMorte"))
+		{
 			Invoke("verificarMorte", (float)2);
 		}
 	}
