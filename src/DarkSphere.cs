@@ -123,10 +123,9 @@ public class DarkSphere : MonoBehaviour
 	/// Shooting starts 2.5 seconds after spawn and then repeats every second until destroi runs.
 	/// </summary>
 	public virtual void  podeAtirar (){
-		Instantiate(tiroPrefab,new Vector3(gameObject.transform.position.x,gameObject.transform.position.y,gameObject.transform.position.z -1),Quaternion.identity);
-		// This writes pos to the prefab asset, not to the spawned instance, so it takes effect on
-		// later instantiations.
-		tiroPrefab.GetComponent<TiroBatalha>().pos = pos;
+		tiro = (GameObject)Instantiate(tiroPrefab,new Vector3(gameObject.transform.position.x,gameObject.transform.position.y,gameObject.transform.position.z -1),Quaternion.identity);
+		// This writes pos to the spawned instance, not to the prefab.
+		tiro.GetComponent<TiroBatalha>().pos = pos;
 		Invoke("podeAtirar",1);
 	}
 }
