@@ -180,6 +180,11 @@ public class atira : MonoBehaviour
 				mainB.SP -= 15;
 				Instantiate(chama_Bebe, new Vector3(digimon.transform.position.x, digimon.transform.position.y, digimon.transform.position.z - 1), Quaternion.identity);
 			}
+			if (main.tiro1 == "poisonIvy" && mainB.SP >= 15)
+			{
+				mainB.SP -= 15;
+				Instantiate(poison_Ivy, new Vector3(digimon.transform.position.x, digimon.transform.position.y, digimon.transform.position.z - 1), Quaternion.identity);
+			}
 			if (main.tiro1 == "darkSphere" && mainB.SP >= 30)
 			{
 				mainB.SP -= 30;
