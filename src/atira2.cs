@@ -272,6 +272,7 @@ public class atira2 : MonoBehaviour {
 				yield return new WaitForSeconds (0.5f);
 				Instantiate(ice_Rain,new Vector3(Random.Range(-7.1f, 7), 3, digimon.transform.position.z-1),Quaternion.identity);
 				yield return new WaitForSeconds (0.5f);
+				yield break;
 			}
 			if (main.tiro2 == "chamaBebe" && mainB.SP >= 17) {
 				mainB.SP -= 17;
@@ -312,6 +313,7 @@ public class atira2 : MonoBehaviour {
 				yield return new WaitForSeconds (0.3f);
 				Instantiate(ice_Rain,new Vector3(digimon.transform.position.x-8, 3, digimon.transform.position.z-1),Quaternion.identity);
 				Instantiate(ice_Rain,new Vector3(digimon.transform.position.x+8, 3, digimon.transform.position.z-1),Quaternion.identity);
+				yield break;
 			}
 			if (main.tiro2 == "tiroFullFrente" && mainB.SP >= 30) {
 				mainB.SP -= 30;
