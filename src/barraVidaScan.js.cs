@@ -11,18 +11,18 @@ public class barraVidaScan : MonoBehaviour
 	public bool flag;
 
 	/// <summary>
-	/// Loops until at least one "enemyColiseum" object exists. This runs inside Start, so the frame
-	/// does not advance while it waits.
+	/// Looks for "enemyColiseum" objects. FixedUpdate repeats the search each step until at least
+	/// one exists, so the frame keeps advancing while it waits.
 	/// </summary>
 	public virtual void Start()
 	{
-		while (inimigo.Length < 1)
+		if (inimigo.Length < 1)
 		{
 			inimigo = GameObject.FindGameObjectsWithTag("enemyColiseum");
-			flag = true;
+			flag = inimigo.Length > 0;
 			// The maximum comes from mainB.maxHPColiseum, although the log prints
 			// main.maxHPColiseum.
-			if ((UnityEngine.Object)inimigo[0] != (UnityEngine.Object)null)
+			if (flag && (UnityEngine.Object)inimigo[0] != (UnityEngine.Object)null)
 			{
 				Debug.Log(main.maxHPColiseum);
 				((Slider)gameObject.GetComponent(typeof(Slider))).maxValue = (float)mainB.maxHPColiseum;
@@ -36,6 +36,10 @@ public class barraVidaScan : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
+		if (!flag)
+		{
+			Start();
+		}
 		if (flag)
 		{
 			if (!((UnityEngine.Object)inimigo[0] != (UnityEngine.Object)null))
