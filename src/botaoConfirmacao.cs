@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 
 [System.Serializable]
@@ -176,6 +177,11 @@ public  void ComecaJogo ()
 
 public  void animacao ()
 {
+		StartCoroutine(animacaoRotina());
+}
+
+private IEnumerator animacaoRotina ()
+{
 		//animação para parecer iniciar a ação
 		while(gameObject111.transform.localScale.x > scalax && gameObject111.transform.localScale.y > scalay){
 			//variacao 0.01
@@ -185,6 +191,7 @@ public  void animacao ()
 		
 		float y = gameObject111.transform.localScale.y - 0.01f;
 		gameObject111.transform.localScale = new Vector3(gameObject111.transform.localScale.x, y, gameObject111.transform.localScale.z);
+		yield return null;
 		
 		}
 		((SpriteRenderer) gameObject111.GetComponent(typeof(SpriteRenderer))).color = new Color(255,255,255,255);
