@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Spawns digi at (3,3,0). The scale and sprite settings after that are written to digi itself, not
-/// to the copy that was just made.
+/// Spawns digi at (3,3,0). The scale and sprite settings after that are written to the copy that
+/// was just made.
 /// </summary>
 [System.Serializable]
 public class clicarFazPrefab : MonoBehaviour
@@ -21,25 +21,25 @@ public class clicarFazPrefab : MonoBehaviour
 
 	public virtual void  OnMouseDown ()
 	{
-		// The new copy takes whatever values digi holds at this moment.
-		Instantiate(digi, new Vector3 (3,3,0), Quaternion.identity);
-		Vector3 tempvect = digi.transform.localScale;
+		// The new copy receives the settings below.
+		GameObject copia = (GameObject)Instantiate(digi, new Vector3 (3,3,0), Quaternion.identity);
+		Vector3 tempvect = copia.transform.localScale;
 		
 		tempvect.x = 1;
-		digi.transform.localScale = tempvect;
+		copia.transform.localScale = tempvect;
 		
 		
-		Vector3 tempvect1 = digi.transform.localScale;
+		Vector3 tempvect1 = copia.transform.localScale;
 		
 		tempvect1.y = 1;
-		digi.transform.localScale = tempvect1;
+		copia.transform.localScale = tempvect1;
 		
-		Vector3 tempvect2 = digi.transform.localScale;
+		Vector3 tempvect2 = copia.transform.localScale;
 		
 		tempvect2.z = 1;
-		digi.transform.localScale = tempvect2;
-		((SpriteAnimation)digi.GetComponent(typeof(SpriteAnimation))).sprite1 = spritePref1;
-		((SpriteAnimation)digi.GetComponent(typeof(SpriteAnimation))).sprite2 = spritePref2;
-		((SpriteAnimation)digi.GetComponent(typeof(SpriteAnimation))).delay = delay2;
+		copia.transform.localScale = tempvect2;
+		((SpriteAnimation)copia.GetComponent(typeof(SpriteAnimation))).sprite1 = spritePref1;
+		((SpriteAnimation)copia.GetComponent(typeof(SpriteAnimation))).sprite2 = spritePref2;
+		((SpriteAnimation)copia.GetComponent(typeof(SpriteAnimation))).delay = delay2;
 	}
 }
