@@ -37,11 +37,11 @@ public class coliderPraScanear : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		yield return new WaitForSeconds(0.5f);
-		// Busy-waits inside the coroutine without yielding, so the frame does not advance until an
-		// enemy exists.
+		// Polls once per frame inside the coroutine until an enemy exists.
 		while (inimigo.Length <= 0)
 		{
 			inimigo = GameObject.FindGameObjectsWithTag("enemyColiseum");
+			yield return null;
 		}
 		flag = true;
 		yield return null;
