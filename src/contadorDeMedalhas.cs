@@ -11,6 +11,7 @@ public class contadorDeMedalhas : MonoBehaviour{
 	public bool erroPorPerdaDeHp;
 	public bool erroPorCansar;
 	public bool erroPorNaoEvoluir;
+	private bool pronto;
 
 	
 	
@@ -23,10 +24,12 @@ public class contadorDeMedalhas : MonoBehaviour{
 		if(!erroPorNaoEvoluir) PlayerPrefs.SetInt("medalhas",5);
 		while(mainB.HP<=0) yield return new WaitForSeconds(0.1f);
 		while(mainB.SP<=0) yield return new WaitForSeconds(0.1f);
+		pronto = true;
 	}
 	
 	public void FixedUpdate ()
 	{
+		if (!pronto) return;
 		// Each error fires once, as its flag is cleared. HP loss only counts before the stage
 		// ends.
 		if (mainB.HPmax != mainB.HP&&erroPorPerdaDeHp&&!mainB.fimfase) {
