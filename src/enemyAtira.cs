@@ -47,9 +47,12 @@ public class enemyAtira : MonoBehaviour {
 	}
 	public virtual IEnumerator Start () {
 		hpMax = ((Enemy)gameObject.GetComponent(typeof(Enemy))).HP;
-		// Busy-waits in one frame until an object named "Digimon" exists.
+		// Waits, checking once per frame, until an object named "Digimon" exists.
 		while (alvo == null){
 			alvo = GameObject.Find("Digimon");
+			if (alvo == null){
+				yield return null;
+			}
 		}
 		yield return new WaitForSeconds(1);
 		acao();
