@@ -7,12 +7,12 @@ public class hpScan : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// Keeps searching until at least one "enemyColiseum" object is found; with none in the
-		// scene, Start never returns.
-		while (((inimigo).Length<1))
+		// Searches for "enemyColiseum" objects; if none are in the scene yet, FixedUpdate
+		// keeps searching.
+		if (((inimigo).Length<1))
 		{
 			inimigo = GameObject.FindGameObjectsWithTag("enemyColiseum");
-			flag = true;
+			flag = inimigo.Length>0;
 		}
 		return;
 	}
@@ -20,6 +20,11 @@ public class hpScan : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
+		if (flag==false && ((inimigo).Length<1))
+		{
+			inimigo = GameObject.FindGameObjectsWithTag("enemyColiseum");
+			flag = inimigo.Length>0;
+		}
 		// Only the first found enemy's HP is mirrored, every physics step.
 		if (flag==true)
 		{
