@@ -166,8 +166,11 @@ public class main : MonoBehaviour
     [System.NonSerialized]
     public static bool ganhouItemColiseum;
 
+    private static main instancia;
+
     public void Awake()
     {
+        instancia = this;
     }
 
     public void Start()
@@ -327,8 +330,9 @@ public class main : MonoBehaviour
             aux = 0;
 
         PlayerPrefs.SetInt(nomeA, aux);
-        // Calling the iterator directly like this does not run its body.
-        recalculaItens();
+        // The iterator is started as a coroutine on the live instance so its body runs.
+        if (instancia != null)
+            instancia.StartCoroutine(recalculaItens());
 
     }
 
