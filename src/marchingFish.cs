@@ -25,9 +25,8 @@ public class marchingFish : MonoBehaviour
 		{
 			(((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer)))).sprite = peixe3;
 		}
-		// Spins inside Start until an object named "Digimon" exists, which blocks the frame if it
-		// never appears.
-		while (digimon == null)
+		// Looks for an object named "Digimon"; FixedUpdate keeps looking until it appears.
+		if (digimon == null)
 		{
 			digimon = GameObject.Find("Digimon");
 		}
@@ -35,6 +34,14 @@ public class marchingFish : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
+		if (digimon == null)
+		{
+			digimon = GameObject.Find("Digimon");
+			if (digimon == null)
+			{
+				return;
+			}
+		}
 		float b = digimon.gameObject.transform.position.y;
 		Vector3 i = gameObject.transform.position;
 		float k;
