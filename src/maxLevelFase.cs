@@ -64,6 +64,7 @@ public class maxLevelFase : MonoBehaviour
 		}
 		else if (a != mainS.faseEscolhida)
 		{
+			a = mainS.faseEscolhida;
 			if (level >= aux && podeUpar)
 			{
 				Destroy(pref.gameObject);
