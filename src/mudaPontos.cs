@@ -20,6 +20,7 @@ public class mudaPontos : MonoBehaviour
 	void Start ()
 	{
 		pontos = 0;
+		contagemAcabou = false;
 		// Counting waits for flag (set at 2 s) and starts at 3 s, so the count never begins before
 		// the flag is on.
 		Invoke("ativaFlag",2);
@@ -49,8 +50,9 @@ public class mudaPontos : MonoBehaviour
 			pontos++;
 			Invoke("contagem",0.08f);
 		}
-		// This is set on the very first call, not only when the count reaches its target, so it is
-		// already true while counting is still going on.
-		contagemAcabou = true;
+		else{
+			// This is set only once the count has reached its target.
+			contagemAcabou = true;
+		}
 	}
 }
