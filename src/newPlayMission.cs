@@ -46,12 +46,12 @@ public class newPlayMission : UnityEngine.MonoBehaviour
     {
     }
     /// <summary>
-    /// An empty ReqPet accepts any pet. The level must equal ReqLevel exactly, not just reach it,
+    /// An empty ReqPet accepts any pet. The level must be at least ReqLevel,
     /// and gold in "dinheiro" must be at least ReqGold.
     /// </summary>
     public virtual bool atendeTodosRequesitos()
     {
-        return !(this.digimon != this.ReqPet && this.ReqPet != string.Empty || this.level != this.ReqLevel || UnityEngine.PlayerPrefs.GetInt("dinheiro") < this.ReqGold) ? true : false;
+        return !(this.digimon != this.ReqPet && this.ReqPet != string.Empty || this.level < this.ReqLevel || UnityEngine.PlayerPrefs.GetInt("dinheiro") < this.ReqGold) ? true : false;
     }
     public virtual void OnMouseDown()
     {
