@@ -8,8 +8,11 @@ public class objetoIniciaMusica : MonoBehaviour
 	public GameObject[] aux;
 	public GameObject aux1;
 	public string nomeAudioPrincipal;
+	private static objetoIniciaMusica principal;
 	void Start () 
 	{
+		if(principal == null)
+			principal = this;
 		DontDestroyOnLoad(gameObject);
 		if(PlayerPrefs.GetInt("Som") == 1)
 		audio.Play();
@@ -18,9 +21,9 @@ public class objetoIniciaMusica : MonoBehaviour
 	{	
 
 		aux = GameObject.FindGameObjectsWithTag("audio");
-		// If another "audio"-tagged object already exists, this one removes itself so the music
+		// If another "audio"-tagged object already exists, the newer copy removes itself so the music
 		// never plays twice.
-		if(aux.Length>1)
+		if(aux.Length>1 && principal != this)
 		{	
 			Destroy(gameObject);
 		}
