@@ -37,10 +37,12 @@ public class resultadoHP : MonoBehaviour
 	public virtual void confereSeAcabouTreinamento ()
 	{
 		if (mainHP.estadoTreinamento == "completou") {
-			this.resultadosON = true;
-			// There is no once-only flag here, so Play is called again on every frame after
+			// resultadosON acts as a once-only flag, so Play is called only on the first frame after
 			// training completes.
-			this.audio.Play();
+			if (this.resultadosON == false) {
+				this.audio.Play();
+			}
+			this.resultadosON = true;
 		}
 	}
 
