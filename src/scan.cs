@@ -189,8 +189,8 @@ public class scan : MonoBehaviour
 	public void sorteio ()
 	{
 
-		// Gives 0 to 99. Values 71 to 99 pick item1 (29%), 36 to 70 pick item2 (35%), 1 to 35 pick
-		// item3 (35%).
+		// Gives 0 to 99. Values 71 to 99 pick item1 (29%), 36 to 70 pick item2 (35%), 0 to 35 pick
+		// item3 (36%).
 		aux = UnityEngine.Random.Range (0, 100);
 
 		if (aux > 70) {
@@ -210,7 +210,7 @@ public class scan : MonoBehaviour
 				(spriteItem.gameObject.GetComponent (typeof(SpriteRenderer)) as SpriteRenderer).sprite = item2Sprite;
 			}
 
-		} else if (aux > 0) {
+		} else if (aux >= 0) {
 
 			premioSorteado = item3;
 
