@@ -17,6 +17,7 @@ public class swapDigi : MonoBehaviour
     public static bool digi1vivo = true;
     public static bool digi2vivo = true;
     public static bool digi3vivo = true;
+    private static swapDigi regenDono;
     public GameObject digimon1;
     public GameObject digimon2;
     public GameObject digimon3;
@@ -31,9 +32,13 @@ public class swapDigi : MonoBehaviour
     /// </summary>
     public virtual IEnumerator Start()
     {
-        // Starts the energy regeneration loop; recupera reschedules itself, so this single call
-        // keeps it running for the object's lifetime.
-        Invoke("recupera", 0.5f);
+        // Starts the energy regeneration loop on the first swap button only; recupera reschedules
+        // itself, so this single call keeps it running for the object's lifetime.
+        if (swapDigi.regenDono == null)
+        {
+            swapDigi.regenDono = this;
+            Invoke("recupera", 0.5f);
+        }
         main.digimonNum = 0;
         swapDigi.digi1vivo = true;
         swapDigi.digi2vivo = true;
