@@ -72,10 +72,11 @@ public class trajetoriaBit : MonoBehaviour {
 			velocidade2 -= 0.001f;
 		}	
 		}
-		// The object snaps to its target only when it is just left of xfinal (within 0.1).
-		// Approaching from the right never sets parou here.
-		if(xfinal - gameObject.transform.position.x < 0.1f){
-			if(xfinal - gameObject.transform.position.x > 0){
+		// The object snaps to its target only when it is on or just left of xfinal (within 0.1 or
+		// one step, whichever is larger). Approaching from the right, that is once a step has
+		// taken it past xfinal.
+		if(xfinal - gameObject.transform.position.x < Mathf.Max(0.1f, velocidade)){
+			if(xfinal - gameObject.transform.position.x >= 0){
 				parou = true;
 				Vector3 pos = gameObject.transform.position;
 				pos.x = xfinal;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's static services: Application, PlayerPrefs (kept in a plain file), Random, Time,
+// Stand-in for Unity's static services: Application, PlayerPrefs (kept in a plain file), Random, Mathf, Time,
 // Input and Debug, plus the inspector attributes. StandIn.Player drives the clock, levels and records.
 using System;
 using System.Collections.Generic;
@@ -65,6 +65,11 @@ namespace UnityEngine
         internal static System.Random source = new System.Random();
         public static int Range(int min, int max) { return max <= min ? min : source.Next(min, max); }
         public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
+    }
+
+    public static class Mathf
+    {
+        public static float Max(float a, float b) { return Math.Max(a, b); }
     }
 
     public static class Time
