@@ -174,6 +174,7 @@ public class atira : MonoBehaviour
 				yield return new WaitForSeconds(0.5f);
 				Instantiate(ice_Rain, new Vector3(Random.Range(-7.1f, 7), 3, digimon.transform.position.z - 1), Quaternion.identity);
 				yield return new WaitForSeconds(0.5f);
+				yield break;
 			}
 			if (main.tiro1 == "chamaBebe" && mainB.SP >= 15)
 			{
@@ -221,6 +222,7 @@ public class atira : MonoBehaviour
 				yield return new WaitForSeconds(0.3f);
 				Instantiate(ice_Rain, new Vector3(digimon.transform.position.x - 8, 3, digimon.transform.position.z - 1), Quaternion.identity);
 				Instantiate(ice_Rain, new Vector3(digimon.transform.position.x + 8, 3, digimon.transform.position.z - 1), Quaternion.identity);
+				yield break;
 			}
 			#endregion
 
