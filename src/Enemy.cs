@@ -87,8 +87,8 @@ public class Enemy : MonoBehaviour
 			}
 		}
 		// A single monster needs its target before FixedUpdate reads alvo for tracking. This loop
-		// does not yield, so Start cannot continue until an object named "Digimon" exists.
-		if (monstroUnico){while(alvo == null){alvo = GameObject.Find("Digimon");}}
+		// checks once per frame, so Start goes on once an object named "Digimon" exists.
+		if (monstroUnico){while(alvo == null){alvo = GameObject.Find("Digimon"); if (alvo == null) yield return null;}}
 		if (ehVirus)
 		{
 			// This runs after the Coliseum scaling, so a virus's rolled HP replaces any scaled

@@ -7,9 +7,8 @@ public class roseShield : MonoBehaviour
 	
 	void Start () 
 	{
-		// Spins until an object named "Digimon" exists; if none is ever found, Start never
-		// returns.
-		while(digimon == null)
+		// Looks for an object named "Digimon"; FixedUpdate keeps looking until it appears.
+		if(digimon == null)
 		{
 		digimon = GameObject.Find("Digimon");
 		}
@@ -17,6 +16,8 @@ public class roseShield : MonoBehaviour
 
 	void FixedUpdate () 
 	{
+		if(digimon == null) Start();
+		if(digimon == null) return;
 
 		Vector3 pos = gameObject.transform.position;
 		// Follows the Digimon in x and y, keeping its own z.
