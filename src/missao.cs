@@ -117,7 +117,7 @@ public class missao : MonoBehaviour
 	public virtual bool atendeTodosRequesitos()
 	{
 		int b;
-		// An empty ReqPet accepts any pet. The level must equal ReqLevel exactly, and gold must be
+		// An empty ReqPet accepts any pet. The level must be at least ReqLevel, and gold must be
 		// at least ReqGold.
 		if (digimon != ReqPet && ReqPet != string.Empty)
 		{
@@ -127,7 +127,7 @@ public class missao : MonoBehaviour
 		{
 			// digimon and level are filled only by atualizaMedal, so this check sees their
 			// defaults until that has run.
-			if (level != ReqLevel)
+			if (level < ReqLevel)
 			{
 				b = 0;
 			}
