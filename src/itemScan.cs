@@ -68,7 +68,7 @@ public class itemScan : MonoBehaviour
 
 	public virtual void sorteio()
 	{
-		// Range(0,100) gives 0 to 99: 71 to 99 picks item1, 36 to 70 item2, 1 to 35 item3.
+		// Range(0,100) gives 0 to 99: 71 to 99 picks item1, 36 to 70 item2, 0 to 35 item3.
 		aux = UnityEngine.Random.Range(0,100);
 		if (aux > 70)
 		{
@@ -90,8 +90,7 @@ public class itemScan : MonoBehaviour
 			}
 			else
 			{
-				// A roll of exactly 0 awards nothing and leaves the sprite hidden.
-				if (aux > 0)
+				if (aux >= 0)
 				{
 					premioSorteado = item3;
 					{
