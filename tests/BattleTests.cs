@@ -185,6 +185,19 @@ public class BattleTests : GameTest
     }
 
     [Fact]
+    public void D2_PoisonIvyTapSpends15SPAndSpawnsTheIvy()
+    {
+        PlayerPrefs.SetInt("stamina", 5);
+        PlayerPrefs.SetString("tiro1", "poisonIvy");
+        mainS.faseEscolhida = 3;
+        var (_, _, botao, _) = Battle(1, 30);
+        botao.poison_Ivy = Prefab("poisonIvy", "poisonIvy");
+        Player.Click(botao.gameObject);
+        Assert.Equal(35f, mainB.SP, 1);
+        Assert.Equal(1, Count("poisonIvy(Clone)"));
+    }
+
+    [Fact]
     public void D2_DodgeHeldLiftsThePetAndSpendsStaminaUntilTiredWhenNoShotFiresForThreeSeconds()
     {
         PlayerPrefs.SetInt("stamina", 5);

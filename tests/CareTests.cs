@@ -314,7 +314,7 @@ public class CareTests : GameTest
         main.digimonNum = 0;
         Pet();
         Player.Seconds(3);
-        Assert.Equal(0, Application.loadedLevel);            // alive: no death check left
+        Assert.Equal(0, Application.loadedLevel);            // alive
 
         main.digimonNum = 2;
         Level(2);
@@ -341,6 +341,13 @@ public class CareTests : GameTest
         Scene.Create<eventoFimdaMorte>().tempo = 1;
         Player.Seconds(1.1f);
         Assert.Equal(1, Application.loadedLevel);
+
+        Pet();
+        Player.Seconds(2.1f);
+        Assert.Equal(1, Application.loadedLevel);            // alive at the first check
+        PlayerPrefs.SetFloat("vida", 1);
+        Player.Seconds(2);
+        Assert.Equal(46, Application.loadedLevel);           // the check goes on every 2 s
     }
 
     static Digivice Device()

@@ -215,7 +215,9 @@ public class ColiseumTests : GameTest
         results.textoTickets = Scene.Create("tickets", typeof(Text));
         Player.Frame();
         Assert.Equal(20f, results.botaoOk.transform.position.x);
-        Player.Seconds(7.5f);
+        Player.Seconds(4);
+        Assert.Equal(20f, results.botaoOk.transform.position.x);    // still counting
+        Player.Seconds(3.5f);
         Assert.Equal("45", count.GetComponent<Text>().text);
         Assert.Equal("45", results.textoTickets.GetComponent<Text>().text);
         Assert.Equal(0f, results.botaoOk.transform.position.x);

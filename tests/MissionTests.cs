@@ -39,7 +39,7 @@ public class MissionTests : GameTest
     {
         Level(70);
         PlayerPrefs.SetString("nome", "Agumon");
-        PlayerPrefs.SetInt("level", 10);
+        PlayerPrefs.SetInt("level", 12);
         PlayerPrefs.SetInt("dinheiro", 150);
         PlayerPrefs.SetInt("m2", 2);
         var board = Scene.Create<mainMission>("board");
@@ -53,7 +53,7 @@ public class MissionTests : GameTest
         Assert.Equal("title m1", board.titulo.GetComponent<Text>().text);
         Assert.Equal(1, Int("ehMissao"));
 
-        // Level 10 does not meet the first mission's level 20: a notice, nothing handed on.
+        // Level 12 does not meet the first mission's level 20: a notice, nothing handed on.
         int before = Player.Objects.Count;
         Player.Click(hard.gameObject);
         Assert.Equal(before + 1, Player.Objects.Count);
@@ -93,7 +93,7 @@ public class MissionTests : GameTest
     {
         main.digimonNum = 2;
         PlayerPrefs.SetString("nome2", "Gabumon");
-        PlayerPrefs.SetInt("level2", 5);
+        PlayerPrefs.SetInt("level2", 6);
         PlayerPrefs.SetInt("dinheiro", 40);
         var play = Scene.Create<newPlayMission>("play");
         play.ReqLevel = 5; play.ReqPet = "Gabumon"; play.ReqGold = 50; play.sceneMissao = 80;
