@@ -19,10 +19,8 @@ public class barraST : MonoBehaviour
     {
         float b = 1.6f;
         Vector3 i = gameObject.transform.localScale;
-        float k;
-        i.y = k = b;
-        Vector3 t;
-        gameObject.transform.localScale = t = i;
+        i.y = b;
+        gameObject.transform.localScale = i;
         // Per-point width: 6.44 / 500 = 0.01288. At 250 points the width is 3.22.
         scalainicial /= 500;
     }
@@ -39,10 +37,8 @@ public class barraST : MonoBehaviour
         {
             b = 0;
             i = gameObject.transform.localScale;
-            float z;
-            i.x = z = b;
-            Vector3 @as;
-            gameObject.transform.localScale = @as = i;
+            i.x = b;
+            gameObject.transform.localScale = i;
         }
         else if (mainST.pontosST >= 500)
         {
@@ -50,19 +46,15 @@ public class barraST : MonoBehaviour
             // jump at 500.
             k = 6.44f;
             t = gameObject.transform.localScale;
-            float at;
-            t.x = at = k;
-            Vector3 by;
-            gameObject.transform.localScale = by = t;
+            t.x = k;
+            gameObject.transform.localScale = t;
         }
         else
         {
             x = mainST.pontosST * scalainicial;
             y = gameObject.transform.localScale;
-            float @do;
-            y.x = @do = x;
-            Vector3 hp;
-            gameObject.transform.localScale = hp = y;
+            y.x = x;
+            gameObject.transform.localScale = y;
         }
     }
 

@@ -46,20 +46,16 @@ public class botaoMenutraits : MonoBehaviour
             {
                 b = menu.transform.localScale.x + 0.05f;
                 i = menu.transform.localScale;
-                float @do;
-                i.x = @do = b;
-                Vector3 hp;
-                menu.transform.localScale = hp = i;
+                i.x = b;
+                menu.transform.localScale = i;
             }
 
             if (!(menu.transform.localScale.y >= scala))
             {
                 k = menu.transform.localScale.y + 0.05f;
                 t = menu.transform.localScale;
-                float @is;
-                t.y = @is = k;
-                Vector3 on;
-                menu.transform.localScale = on = t;
+                t.y = k;
+                menu.transform.localScale = t;
             }
         }
         else
@@ -68,20 +64,16 @@ public class botaoMenutraits : MonoBehaviour
             {
                 x = menu.transform.localScale.x - 0.05f;
                 y = menu.transform.localScale;
-                float st;
-                y.x = st = x;
-                Vector3 um;
-                menu.transform.localScale = um = y;
+                y.x = x;
+                menu.transform.localScale = y;
             }
 
             if (!(menu.transform.localScale.y <= 0))
             {
                 z = menu.transform.localScale.y - 0.05f;
                 @as = menu.transform.localScale;
-                float xo;
-                @as.y = xo = z;
-                Vector3 xp;
-                menu.transform.localScale = xp = @as;
+                @as.y = z;
+                menu.transform.localScale = @as;
             }
         }
     }

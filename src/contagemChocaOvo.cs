@@ -30,8 +30,7 @@ public class contagemChocaOvo : MonoBehaviour{
 			if (habitat.gameObject.GetComponent<Habitat1> ().tempoRestanteChocar <= 0) {
 				int z = 100;
 				var aa = this.gameObject.transform.position;
-				float y;
-				aa.y = y = z;
+				aa.y = z;
 				this.gameObject.transform.position = aa;
 			} else
 				this.gameObject.transform.position = pos;
@@ -46,8 +45,7 @@ public class contagemChocaOvo : MonoBehaviour{
 			if (habitat.gameObject.GetComponent<Habitat2> ().tempoRestanteChocar <= 0) {
 				int z = 100;
 				var aa = this.gameObject.transform.position;
-				float y;
-				aa.y = y = z;
+				aa.y = z;
 				this.gameObject.transform.position = aa;
 			} else
 				this.gameObject.transform.position = pos;

@@ -30,8 +30,7 @@ public class contagemSono : MonoBehaviour{
 			if (habitat.gameObject.GetComponent<Habitat0> ().faltaSono <= 0) {
 				int z = 100;
 				var aa = this.gameObject.transform.position;
-				float y;
-				aa.y = y = z;
+				aa.y = z;
 				this.gameObject.transform.position = aa;
 			} else
 				this.gameObject.transform.position = pos;
@@ -60,8 +59,7 @@ public class contagemSono : MonoBehaviour{
 			if (habitat.gameObject.GetComponent<Habitat1> ().faltaSono <= 0) {
 				int z = 100;
 				var aa = this.gameObject.transform.position;
-				float y;
-				aa.y = y = z;
+				aa.y = z;
 				this.gameObject.transform.position = aa;
 			} else
 				this.gameObject.transform.position = pos;

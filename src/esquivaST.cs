@@ -45,10 +45,8 @@ public class esquivaST : MonoBehaviour
             {
                 b = digimon.transform.position.y + 0.12f;
                 i = digimon.transform.position;
-                float z;
-                i.y = z = b;
-                Vector3 @as;
-                digimon.transform.position = @as = i;
+                i.y = b;
+                digimon.transform.position = i;
             }
 
             if (mainST.pontosST > 0) mainST.pontosST = (int)(mainST.pontosST - 0.00005f);
@@ -59,10 +57,8 @@ public class esquivaST : MonoBehaviour
         {
             k = digimon.transform.position.y - 0.12f;
             t = digimon.transform.position;
-            float @do;
-            t.y = @do = k;
-            Vector3 hp;
-            digimon.transform.position = hp = t;
+            t.y = k;
+            digimon.transform.position = t;
         }
     }
 

@@ -46,16 +46,12 @@ public class marchingFish : MonoBehaviour
 		Vector3 i = gameObject.transform.position;
 		float k;
 		Vector3 t;
-		float y;
-		i.y = y = b;
-		Vector3 z;
-		gameObject.transform.position = z = i;
+		i.y = b;
+		gameObject.transform.position = i;
 		k = digimon.gameObject.transform.position.x;
 		t = gameObject.transform.position;
-		float at;
-		t.x = at = k;
-		Vector3 by;
-		gameObject.transform.position = by = t;
+		t.x = k;
+		gameObject.transform.position = t;
 		gameObject.transform.Rotate(0, 0, rotacao * Time.deltaTime);
 	}
 

@@ -64,10 +64,8 @@ public class missao : MonoBehaviour
 		{
 			b = -0.01f;
 			i = gameObject.transform.position;
-			float x;
-			i.y = x = b;
-			Vector3 y;
-			gameObject.transform.position = y = i;
+			i.y = b;
+			gameObject.transform.position = i;
 			paraAtualizar = false;
 		}
 		else
@@ -76,10 +74,8 @@ public class missao : MonoBehaviour
 			{
 				k = gameObject.transform.position.y + 100;
 				t = gameObject.transform.position;
-				float @as;
-				t.y = @as = k;
-				Vector3 at;
-				gameObject.transform.position = at = t;
+				t.y = k;
+				gameObject.transform.position = t;
 				paraAtualizar = true;
 			}
 		}

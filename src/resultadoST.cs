@@ -22,10 +22,8 @@ public class resultadoST : MonoBehaviour
         // Parks the panel at x = 20 until the training ends.
         int b = 20;
         Vector3 i = gameObject.transform.position;
-        float k;
-        i.x = k = b;
-        Vector3 t;
-        gameObject.transform.position = t = i;
+        i.x = b;
+        gameObject.transform.position = i;
     }
 
     public virtual void Update()
@@ -36,10 +34,8 @@ public class resultadoST : MonoBehaviour
             {
                 float b = gameObject.gameObject.transform.position.x - 0.5f;
                 Vector3 i = gameObject.gameObject.transform.position;
-                float x;
-                i.x = x = b;
-                Vector3 y;
-                gameObject.gameObject.transform.position = y = i;
+                i.x = b;
+                gameObject.gameObject.transform.position = i;
             }
     }
 

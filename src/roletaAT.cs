@@ -20,10 +20,8 @@ public class roletaAT : MonoBehaviour
     {
         float b = 1.6f;
         Vector3 i = gameObject.transform.localScale;
-        float k;
-        i.y = k = b;
-        Vector3 t;
-        gameObject.transform.localScale = t = i;
+        i.y = b;
+        gameObject.transform.localScale = i;
         // Divided once here, so the per-unit width is 6 / 100 = 0.06. A roleta of 50 gives width
         // 3.
         scalainicial /= 100;
@@ -39,19 +37,15 @@ public class roletaAT : MonoBehaviour
         {
             b = 0;
             i = gameObject.transform.localScale;
-            float x;
-            i.x = x = b;
-            Vector3 y;
-            gameObject.transform.localScale = y = i;
+            i.x = b;
+            gameObject.transform.localScale = i;
         }
         else
         {
             k = botaoAtirarAT.roleta * scalainicial;
             t = gameObject.transform.localScale;
-            float z;
-            t.x = z = k;
-            Vector3 @as;
-            gameObject.transform.localScale = @as = t;
+            t.x = k;
+            gameObject.transform.localScale = t;
         }
     }
 

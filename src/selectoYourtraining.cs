@@ -25,10 +25,8 @@ public class selectoYourtraining : MonoBehaviour
         // about 375 frames.
         float b = gameObject.transform.position.x + 0.08f;
         Vector3 i = gameObject.transform.position;
-        float t;
-        i.x = t = b;
-        Vector3 x;
-        gameObject.transform.position = x = i;
+        i.x = b;
+        gameObject.transform.position = i;
         if (!(gameObject.transform.position.x <= posx + 30)) UnityEngine.Object.Destroy(gameObject);
         if (botaoConfirmacao.somebotao) ((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).enabled = false; else ((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).enabled = true;
     }

@@ -17,10 +17,8 @@ public class setaAnima : MonoBehaviour
         // Starts at the bottom so every cycle covers the full range.
         float b = 0.13f;
         Vector3 i = gameObject.transform.position;
-        float k;
-        i.y = k = b;
-        Vector3 t;
-        gameObject.transform.position = t = i;
+        i.y = b;
+        gameObject.transform.position = i;
     }
 
     public virtual void Update()
@@ -34,19 +32,15 @@ public class setaAnima : MonoBehaviour
         {
             b = gameObject.transform.position.y + 0.025f;
             i = gameObject.transform.position;
-            float z;
-            i.y = z = b;
-            Vector3 @as;
-            gameObject.transform.position = @as = i;
+            i.y = b;
+            gameObject.transform.position = i;
         }
         else
         {
             k = 0.13f;
             t = gameObject.transform.position;
-            float at;
-            t.y = at = k;
-            Vector3 by;
-            gameObject.transform.position = by = t;
+            t.y = k;
+            gameObject.transform.position = t;
         }
     }
 

@@ -36,19 +36,15 @@ public class tiroST : MonoBehaviour
         {
             b = gameObject.transform.position.x + velocidade;
             i = gameObject.transform.position;
-            float y;
-            i.x = y = b;
-            Vector3 z;
-            gameObject.transform.position = z = i;
+            i.x = b;
+            gameObject.transform.position = i;
         }
         else
         {
             k = gameObject.transform.position.x - velocidade;
             t = gameObject.transform.position;
-            float at;
-            t.x = at = k;
-            Vector3 by;
-            gameObject.transform.position = by = t;
+            t.x = k;
+            gameObject.transform.position = t;
         }
 
         // Only a shot outside −15 to 15 continues past this point.

@@ -20,10 +20,8 @@ public class trajetoTiro : MonoBehaviour
     {
         float b = gameObject.transform.position.x + 0.25f;
         Vector3 i = gameObject.transform.position;
-        float t;
-        i.x = t = b;
-        Vector3 x;
-        gameObject.transform.position = x = i;
+        i.x = b;
+        gameObject.transform.position = i;
     }
 
     public virtual void Main()
