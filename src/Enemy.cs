@@ -150,11 +150,11 @@ public class Enemy : MonoBehaviour
                 if (chamaBebe != null)
                 {
                     Vector3 position = chamaBebe.transform.position;
-                    float num2 = position.y = base.gameObject.transform.position.y;
+                    position.y = base.gameObject.transform.position.y;
                     chamaBebe.transform.position = position;
                     UnityScript.Lang.UnityRuntimeServices.Update(enumerator, chamaBebe);
                     Vector3 vector2 = chamaBebe.transform.position;
-                    float num3 = vector2.x = base.gameObject.transform.position.x;
+                    vector2.x = base.gameObject.transform.position.x;
                     chamaBebe.transform.position = vector2;
                     UnityScript.Lang.UnityRuntimeServices.Update(enumerator, chamaBebe);
                 }
@@ -166,7 +166,7 @@ public class Enemy : MonoBehaviour
             float num = alvo.gameObject.transform.position.y;
 
             Vector3 vectorPos = base.gameObject.transform.position;
-            float y = vectorPos.y = num;
+            vectorPos.y = num;
 
             base.gameObject.transform.position = vectorPos;
         }
@@ -263,13 +263,11 @@ public class Enemy : MonoBehaviour
         }
         else if (coll.gameObject.tag == "tornado")
         {
-            float num;
             // Negating scale.x mirrors the sprite. virado pauses firing until vira flips it back
             // after 2 s.
-            float y = num = base.gameObject.transform.localScale.x * -1;
-            Vector3 vectorWithPos;
-            Vector3 localScale = vectorWithPos = base.gameObject.transform.localScale;
-            float num3 = localScale.x = y;
+            float y = base.gameObject.transform.localScale.x * -1;
+            Vector3 localScale = base.gameObject.transform.localScale;
+            localScale.x = y;
             base.gameObject.transform.localScale = localScale;
             this.virado = true;
             base.Invoke("vira", 2f);
@@ -432,11 +430,9 @@ public class Enemy : MonoBehaviour
 
     public virtual void vira()
     {
-        float num;
-        float y = num = base.gameObject.transform.localScale.x * -1;
-        Vector3 vectorWithPos;
-        Vector3 localScale = vectorWithPos = base.gameObject.transform.localScale;
-        float num3 = localScale.x = y;
+        float y = base.gameObject.transform.localScale.x * -1;
+        Vector3 localScale = base.gameObject.transform.localScale;
+        localScale.x = y;
         base.gameObject.transform.localScale = localScale;
         virado = false;
     }
