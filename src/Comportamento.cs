@@ -73,7 +73,7 @@ public class Comportamento : MonoBehaviour
 	public virtual void Start()
 	{
 		verPosAnterior();
-		Invoke("verificarMorte", (float)2);
+		Invoke("verificarMorte", 2);
 	}
 
 	public virtual void Update()
@@ -251,26 +251,26 @@ public class Comportamento : MonoBehaviour
 		if (!(PlayerPrefs.GetFloat("vida") > 1) && main.digimonNum == 0)
 		{
 			Application.LoadLevel(46);
-			PlayerPrefs.SetFloat("vida", (float)10);
+			PlayerPrefs.SetFloat("vida", 10);
 			// The check repeats every 2 s; when life is above 1 it is rescheduled at the end of
 			// this method.
-			Invoke("verificarMorte", (float)2);
+			Invoke("verificarMorte", 2);
 		}
 		if (!(PlayerPrefs.GetFloat("vida1") > 1) && main.digimonNum == 1)
 		{
 			Application.LoadLevel(46);
-			PlayerPrefs.SetFloat("vida1", (float)10);
-			Invoke("verificarMorte", (float)2);
+			PlayerPrefs.SetFloat("vida1", 10);
+			Invoke("verificarMorte", 2);
 		}
 		if (!(PlayerPrefs.GetFloat("vida2") > 1) && main.digimonNum == 2)
 		{
 			Application.LoadLevel(46);
-			PlayerPrefs.SetFloat("vida2", (float)10);
-			Invoke("verificarMorte", (float)2);
+			PlayerPrefs.SetFloat("vida2", 10);
+			Invoke("verificarMorte", 2);
 		}
 		if (!IsInvoking("verificarMorte"))
 		{
-			Invoke("verificarMorte", (float)2);
+			Invoke("verificarMorte", 2);
 		}
 	}
 

@@ -9,7 +9,7 @@ public class ControlaEvolução : MonoBehaviour
 	public virtual void Start()
 	{
 		// Evolution starts 5 s after this object starts, once, through the Digivice coroutine.
-		Invoke("chamaevo", (float)5);
+		Invoke("chamaevo", 5);
 	}
 
 	public virtual void Update()

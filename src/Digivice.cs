@@ -280,11 +280,11 @@ public string nomeB;
 
 	   // Starting needs and stats for a fresh creature. Fome, alegria, coco, vida and sono are
 	   // floats; the rest are ints.
-	   PlayerPrefs.SetFloat("fome",(float)10);  
-	   PlayerPrefs.SetFloat("alegria",(float)70);  
-	   PlayerPrefs.SetFloat("coco",(float)10);  
-	   PlayerPrefs.SetFloat("vida",(float)100);  
-         PlayerPrefs.SetFloat("sono",(float)0);  
+	   PlayerPrefs.SetFloat("fome",10);  
+	   PlayerPrefs.SetFloat("alegria",70);  
+	   PlayerPrefs.SetFloat("coco",10);  
+	   PlayerPrefs.SetFloat("vida",100);  
+         PlayerPrefs.SetFloat("sono",0);  
          PlayerPrefs.SetInt("power",(int)1);  
          PlayerPrefs.SetInt("speed",(int)1);  
          PlayerPrefs.SetInt("stamina",(int)1);  

@@ -31,7 +31,7 @@ public class animacaoColiseumResults : MonoBehaviour
 		
 		// After two seconds the final star appears with an effect; a rank of 0 or above the array
 		// length would index out of range.
-		yield return new WaitForSeconds ((float) 2);
+		yield return new WaitForSeconds (2);
 
 			((SpriteRenderer) stars [aux - 1].gameObject.GetComponent (typeof(SpriteRenderer))).enabled = true;
 		

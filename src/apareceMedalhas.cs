@@ -76,7 +76,7 @@ public class apareceMedalhas : MonoBehaviour
 		}
 		
 		
-		yield return new WaitForSeconds ((float) 1);
+		yield return new WaitForSeconds (1);
 		
 		StartCoroutine (aparecemMedalhas ());
 		

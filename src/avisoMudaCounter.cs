@@ -11,7 +11,7 @@ public class avisoMudaCounter : MonoBehaviour
 	public virtual void Start ()
 	{
 		// Cycles colour: red after 8 seconds, green 2 seconds later, then repeats.
-		Invoke ("ficaVermelho", (float) 8);
+		Invoke ("ficaVermelho", 8);
 	}
 
 	public virtual void Update ()
@@ -22,14 +22,14 @@ public class avisoMudaCounter : MonoBehaviour
 	{
 		((SpriteRenderer) gameObject.GetComponent (typeof(SpriteRenderer))).color = Color.red;		
 		
-		Invoke ("ficaBranco", (float) 2);
+		Invoke ("ficaBranco", 2);
 	}
 	
 	public virtual void ficaBranco ()
 	{
 		((SpriteRenderer) gameObject.GetComponent (typeof(SpriteRenderer))).color = Color.green;		
 		
-		Invoke ("ficaVermelho", (float) 8);		
+		Invoke ("ficaVermelho", 8);		
 		
 	}
 	

@@ -38,7 +38,7 @@ public class avisoNewMission : MonoBehaviour
 
 	public virtual IEnumerator Start ()
 	{
-		yield return new WaitForSeconds ((float) 1);
+		yield return new WaitForSeconds (1);
 		
 		if (main.digimonNum == 0) {
 			level = PlayerPrefs.GetInt ("level");

@@ -22,7 +22,7 @@ public class barraVidaScan : MonoBehaviour
 			flag = inimigo.Length > 0;
 			// The maximum comes from mainB.maxHPColiseum, although the log prints
 			// main.maxHPColiseum.
-			if (flag && (UnityEngine.Object)inimigo[0] != (UnityEngine.Object)null)
+			if (flag && inimigo[0] != null)
 			{
 				Debug.Log(main.maxHPColiseum);
 				((Slider)gameObject.GetComponent(typeof(Slider))).maxValue = (float)mainB.maxHPColiseum;
@@ -42,7 +42,7 @@ public class barraVidaScan : MonoBehaviour
 		}
 		if (flag)
 		{
-			if (!((UnityEngine.Object)inimigo[0] != (UnityEngine.Object)null))
+			if (!(inimigo[0] != null))
 			{
 				return;
 			}

@@ -63,7 +63,7 @@ public class bolhas : MonoBehaviour
 				return;
 			}
 		}
-		GameObject.Destroy((UnityEngine.Object)transform.gameObject);
+		GameObject.Destroy(transform.gameObject);
 	}
 
 	/// <summary>
@@ -74,9 +74,9 @@ public class bolhas : MonoBehaviour
 	{
 		if ((coll.gameObject.tag == "tiroInimigo" || coll.gameObject.tag == "tornadoinimigo") || coll.gameObject.tag == "chupaSP")
 		{
-			GameObject.Destroy((UnityEngine.Object)coll.gameObject);
+			GameObject.Destroy(coll.gameObject);
 			yield return new WaitForSeconds(0.07f);
-			GameObject.Destroy((UnityEngine.Object)transform.gameObject);
+			GameObject.Destroy(transform.gameObject);
 		}
 	}
 

@@ -25,9 +25,9 @@ public class bombaTempo : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		// Removing the collider object cancels the bomb without an explosion.
-		if ((UnityEngine.Object)colider == (UnityEngine.Object)null)
+		if (colider == null)
 		{
-			GameObject.Destroy((UnityEngine.Object)transform.gameObject);
+			GameObject.Destroy(transform.gameObject);
 		}
 		((numeroAutomatico)numero.GetComponent(typeof(numeroAutomatico))).numero = tempo;
 	}
@@ -40,12 +40,12 @@ public class bombaTempo : MonoBehaviour
 	{
 		while (tempo > 0)
 		{
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			tempo--;
 		}
 		// The explosion always appears at the same fixed position, not at the bomb's location.
-		GameObject.Instantiate((UnityEngine.Object)explosao, new Vector3(-5.68f, -1.41f, (float)0), Quaternion.identity);
-		GameObject.Destroy((UnityEngine.Object)transform.gameObject);
+		GameObject.Instantiate(explosao, new Vector3(-5.68f, -1.41f, 0), Quaternion.identity);
+		GameObject.Destroy(transform.gameObject);
 	}
 
 	public virtual void Main()

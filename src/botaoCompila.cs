@@ -56,7 +56,7 @@ public class botaoCompila : MonoBehaviour {
 					GameObject um = (GameObject)lista[i];
 					// Items are matched by GameObject name, so renaming a scene object breaks its
 					// reveal silently.
-					if (((Object)um).name == "ovoPurple") {
+					if (um.name == "ovoPurple") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
@@ -73,14 +73,14 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "coins") {
+					if (um.name == "coins") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
 				// The floating number is spawned at a fixed screen position; numFlut is a static,
 				// so it is set immediately after spawning so the new instance displays this
 				// amount.
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("dinheiro", quantidade);
 			}
@@ -93,11 +93,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "carne") {
+					if (um.name == "carne") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("carne", quantidade);
 			}
@@ -108,11 +108,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "carne") {
+					if (um.name == "carne") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("carne", quantidade);
 			}
@@ -123,11 +123,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "carne") {
+					if (um.name == "carne") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("carne", quantidade);
 			}
@@ -140,11 +140,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "maca") {
+					if (um.name == "maca") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("maca", quantidade);
 			}
@@ -155,11 +155,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "maca") {
+					if (um.name == "maca") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("maca", quantidade);
 			}
@@ -170,11 +170,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "maca") {
+					if (um.name == "maca") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("maca", quantidade);
 			}
@@ -188,11 +188,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "bits") {
+					if (um.name == "bits") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("bit", quantidade);
 			}
@@ -205,11 +205,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "cafe") {
+					if (um.name == "cafe") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("cafe", quantidade);
 			}
@@ -220,11 +220,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "cafe") {
+					if (um.name == "cafe") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("cafe", quantidade);
 			}
@@ -235,11 +235,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "cafe") {
+					if (um.name == "cafe") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("cafe", quantidade);
 			}
@@ -254,11 +254,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipR") {
+					if (um.name == "chipR") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipR", quantidade);
 			}
@@ -269,11 +269,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipR") {
+					if (um.name == "chipR") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipR", quantidade);
 			}
@@ -284,11 +284,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipR") {
+					if (um.name == "chipR") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipR", quantidade);
 			}
@@ -299,11 +299,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipB") {
+					if (um.name == "chipB") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipB", quantidade);
 			}
@@ -314,11 +314,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipB") {
+					if (um.name == "chipB") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipB", quantidade);
 			}
@@ -329,11 +329,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipB") {
+					if (um.name == "chipB") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipB", quantidade);
 			}
@@ -344,11 +344,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipG") {
+					if (um.name == "chipG") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipG", quantidade);
 			}
@@ -359,11 +359,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipG") {
+					if (um.name == "chipG") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipG", quantidade);
 			}
@@ -374,11 +374,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipG") {
+					if (um.name == "chipG") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipG", quantidade);
 			}
@@ -389,11 +389,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipY") {
+					if (um.name == "chipY") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipY", quantidade);
 			}
@@ -404,11 +404,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipY") {
+					if (um.name == "chipY") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipY", quantidade);
 			}
@@ -419,11 +419,11 @@ public class botaoCompila : MonoBehaviour {
 				GameObject[] lista = itens;
 				for (;i < lista.Length; i++) {
 					GameObject um = (GameObject)lista[i];
-					if (((Object)um).name == "chipY") {
+					if (um.name == "chipY") {
 						((((um.gameObject.GetComponent (typeof(SpriteRenderer)))) as SpriteRenderer )as Renderer).enabled = true;
 					}
 				}
-				objeto = ((GameObject)(Object.Instantiate (((Object)numeroFlut), new Vector3 ((float)((float)2), 2.33f, (float)((float)0)), Quaternion.identity)));
+				objeto = ((GameObject)(Object.Instantiate (numeroFlut, new Vector3 (2, 2.33f, 0), Quaternion.identity)));
 				numFlutuante.numFlut = quantidade;
 				main.adicaoInt ("chipY", quantidade);
 			}

@@ -23,9 +23,9 @@ public class botaoConfirmaEDeleta : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		if ((UnityEngine.Object)OqueVaiDeletar != (UnityEngine.Object)null)
+		if (OqueVaiDeletar != null)
 		{
-			GameObject.Destroy((UnityEngine.Object)OqueVaiDeletar);
+			GameObject.Destroy(OqueVaiDeletar);
 		}
 	}
 

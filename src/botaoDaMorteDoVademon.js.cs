@@ -25,7 +25,7 @@ public class botaoDaMorteDoVademon : MonoBehaviour
 	{
 		if (estaNoModoCounter && Hp != ((Enemy)gameObject.GetComponent(typeof(Enemy))).HP)
 		{
-			GameObject.Instantiate((UnityEngine.Object)dano);
+			GameObject.Instantiate(dano);
 			Hp = ((Enemy)gameObject.GetComponent(typeof(Enemy))).HP;
 		}
 		// The skull sprite is visible exactly while counter mode is active.

@@ -763,7 +763,7 @@ public class botaoSpecialSkill : MonoBehaviour {
 				// Only shocks without a parent are fired, so parented objects that share the tag
 				// are left alone. Setting atira launches the shock, and disabling the Animator
 				// freezes its charge animation.
-				if (((UnityEngine.Object)obj.transform.parent) == ((UnityEngine.Object)null)) {
+				if (obj.transform.parent == null) {
 					((concentraSuperChoque)(obj.GetComponent(typeof(concentraSuperChoque)))).atira = true;
 					((UnityEngine.Behaviour)((UnityEngine.Animator)(obj.GetComponent(typeof(UnityEngine.Animator))))).enabled = false;
 				}

@@ -23,9 +23,9 @@ public class botaoStages : MonoBehaviour
 			GameObject[] array = objsDestroy;
 			for (int length = array.Length; num < length; num++)
 			{
-				if ((UnityEngine.Object)array[num] != (UnityEngine.Object)null)
+				if (array[num] != null)
 				{
-					GameObject.Destroy((UnityEngine.Object)array[num].gameObject);
+					GameObject.Destroy(array[num].gameObject);
 				}
 			}
 		}

@@ -24,7 +24,7 @@ public class clicaDNAaviso : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 		PlayerPrefs.SetInt("avisoDna", 1);
-		GameObject.Instantiate((UnityEngine.Object)aviso, new Vector3(46.7f, -1.07f, (float)0), Quaternion.identity);
+		GameObject.Instantiate(aviso, new Vector3(46.7f, -1.07f, 0), Quaternion.identity);
 	}
 
 	public virtual void Main()

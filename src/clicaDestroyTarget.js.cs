@@ -18,7 +18,7 @@ public class clicaDestroyTarget : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		GameObject.Destroy((UnityEngine.Object)praDestruir);
+		GameObject.Destroy(praDestruir);
 	}
 
 	public virtual void Main()

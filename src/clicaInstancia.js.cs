@@ -22,7 +22,7 @@ public class clicaInstancia : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		GameObject.Instantiate((UnityEngine.Object)Instancia);
+		GameObject.Instantiate(Instancia);
 	}
 
 	public virtual void Main()

@@ -23,9 +23,9 @@ public class clicaMenuprincipal : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		if ((UnityEngine.Object)aux == (UnityEngine.Object)null)
+		if (aux == null)
 		{
-			aux = (GameObject)GameObject.Instantiate((UnityEngine.Object)menu);
+			aux = (GameObject)GameObject.Instantiate(menu);
 		}
 	}
 

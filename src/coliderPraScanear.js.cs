@@ -54,7 +54,7 @@ public class coliderPraScanear : MonoBehaviour
 	{
 		if (flag)
 		{
-			if ((UnityEngine.Object)inimigo[0] != (UnityEngine.Object)null)
+			if (inimigo[0] != null)
 			{
 				transform.position = inimigo[0].gameObject.transform.position;
 			}
@@ -69,15 +69,15 @@ public class coliderPraScanear : MonoBehaviour
 	{
 		if (!(PlayerPrefs.GetInt("scanEnergy") < 5))
 		{
-			if ((UnityEngine.Object)clone == (UnityEngine.Object)null && (UnityEngine.Object)cloneScan == (UnityEngine.Object)null)
+			if (clone == null && cloneScan == null)
 			{
 				main.adicaoInt("scanEnergy", -5);
-				cloneScan = (GameObject)GameObject.Instantiate((UnityEngine.Object)explosao);
+				cloneScan = (GameObject)GameObject.Instantiate(explosao);
 				yield return new WaitForSeconds(3.5f);
 				// The scan object is created only if the enemy still exists after the delay.
-				if ((UnityEngine.Object)inimigo[0] != (UnityEngine.Object)null)
+				if (inimigo[0] != null)
 				{
-					clone = (GameObject)GameObject.Instantiate((UnityEngine.Object)scan, transform.position, Quaternion.identity);
+					clone = (GameObject)GameObject.Instantiate(scan, transform.position, Quaternion.identity);
 				}
 			}
 		}

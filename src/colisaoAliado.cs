@@ -38,7 +38,7 @@ public class colisaoAliado : MonoBehaviour
 		posy = gameObject.transform.position.y;
 		// janimou is cleared again after one second, so a death animation from the previous life
 		// can play once more.
-		yield return new WaitForSeconds ((float) 1);
+		yield return new WaitForSeconds (1);
 		janimou = false;
 	}
 

@@ -35,7 +35,7 @@ public class tempoItemScan : MonoBehaviour
     {
         while (this.tempo > -1)
         {
-            yield return new WaitForSeconds((float)1);
+            yield return new WaitForSeconds(1);
             this.tempo--;
         }
     }
