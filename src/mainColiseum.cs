@@ -13,7 +13,7 @@ public class mainColiseum : MonoBehaviour
 	{
 		// Victory is cleared at start and set once the spawned boss is destroyed.
 		PlayerPrefs.SetInt("ColiseumVitoria", 0);
-		// aux is only assigned in Main, so here it is still 0.
+		// aux holds the boss count, set in Main when the object is loaded.
 		sorteio = UnityEngine.Random.Range(0,aux);
 		enemy = (GameObject) UnityEngine.Object.Instantiate(boss[sorteio]);
 		return;
