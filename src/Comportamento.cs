@@ -252,26 +252,19 @@ public class Comportamento : MonoBehaviour
 		{
 			Application.LoadLevel(46);
 			PlayerPrefs.SetFloat("vida", 10);
-			// The check repeats every 2 s; when life is above 1 it is rescheduled at the end of
-			// this method.
-			Invoke("verificarMorte", 2);
 		}
 		if (!(PlayerPrefs.GetFloat("vida1") > 1) && main.digimonNum == 1)
 		{
 			Application.LoadLevel(46);
 			PlayerPrefs.SetFloat("vida1", 10);
-			Invoke("verificarMorte", 2);
 		}
 		if (!(PlayerPrefs.GetFloat("vida2") > 1) && main.digimonNum == 2)
 		{
 			Application.LoadLevel(46);
 			PlayerPrefs.SetFloat("vida2", 10);
-			Invoke("verificarMorte", 2);
 		}
-		if (!IsInvoking("verificarMorte"))
-		{
-			Invoke("verificarMorte", 2);
-		}
+		// The check repeats every 2 s, dead or alive.
+		Invoke("verificarMorte", 2);
 	}
 
 	/// <summary>

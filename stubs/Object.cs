@@ -101,7 +101,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public void Invoke(string methodName, float time) { Player.Invoke(this, methodName, time); }
-        public bool IsInvoking(string methodName) { return Player.IsInvoking(this, methodName); }
         public Coroutine StartCoroutine(IEnumerator routine) { return Player.StartCoroutine(this, routine); }
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
     }

@@ -179,7 +179,6 @@ namespace StandIn
 
         // ---- Invoke and coroutines, on game time ----
         internal static void Invoke(MonoBehaviour mb, string method, float time) { invokes.Add((mb, method, Clock + time)); }
-        internal static bool IsInvoking(MonoBehaviour mb, string method) { return invokes.Exists(i => i.target == mb && i.method == method); }
 
         internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
         {
