@@ -20,10 +20,9 @@ public class hpScan : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		if (flag==false && ((inimigo).Length<1))
+		if (flag==false)
 		{
-			inimigo = GameObject.FindGameObjectsWithTag("enemyColiseum");
-			flag = inimigo.Length>0;
+			Start();
 		}
 		// Only the first found enemy's HP is mirrored, every physics step.
 		if (flag==true)
