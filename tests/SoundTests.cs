@@ -58,9 +58,7 @@ public class SoundTests : GameTest
         Scene.Create("musicaMissao", typeof(MusicaMissionSelect)).GetComponent<MusicaMissionSelect>().objetoQueProduzAudio = prefab;
         Player.Frames(3);
         Assert.Equal(music, GameObject.FindGameObjectsWithTag("audio"));
-        var copy = Scene.Create("musica", typeof(objetoIniciaMusica));    // a scene with its own copy
-        copy.tag = "audio";
-        copy.GetComponent<objetoIniciaMusica>().nomeAudioPrincipal = "musicaMissao";
+        Object.Instantiate(prefab);                                         // a scene with its own copy
         Player.Frames(2);
         Assert.Equal(music, GameObject.FindGameObjectsWithTag("audio"));
 
