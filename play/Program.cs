@@ -54,7 +54,7 @@ public static class Program
             if (s == "--click") Player.Click(Find(Next()));
             else if (s == "--down") Player.Down(Find(Next()));
             else if (s == "--up") Player.Up(Find(Next()));
-            else if (s == "--touch") Player.Touch(Find(Next()), Find(Next()));
+            else if (s == "--touch") Player.Touch(Find(Next()), Array.ConvertAll(Next().Split(','), Find));
             else if (s == "--press") Player.Press(Next());
             else if (s == "--frames") Player.Frames(int.Parse(Next()));
             else if (s == "--seconds") Player.Seconds(float.Parse(Next(), CultureInfo.InvariantCulture));

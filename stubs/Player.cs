@@ -72,7 +72,7 @@ namespace StandIn
         /// <summary>Presses (Down) or releases (Up) the object; the frames run in between count as held.</summary>
         public static void Down(GameObject go) { mouse.Add((go, new[] { "OnMouseDown" })); Frame(); }
         public static void Up(GameObject go) { mouse.Add((go, new[] { "OnMouseUp" })); Frame(); }
-        public static void Touch(GameObject a, GameObject b) { touches.Add((a, b)); Frame(); }
+        public static void Touch(GameObject a, params GameObject[] others) { foreach (GameObject b in others) touches.Add((a, b)); Frame(); }
         public static void Press(string button) { pressed.Add(button); Frame(); }
         public static void Frames(int count) { for (int i = 0; i < count; i++) Frame(); }
         public static void Seconds(float seconds)
