@@ -229,7 +229,7 @@ public class Enemy : MonoBehaviour
             {
                 chamaNumero(1);
             }
-            if (HP <= 0)
+            if (HP <= 0 && janimou == false)
             {
                 // The death animation is started before Destroy, so its first explosion is spawned
                 // at once, before any yield.
@@ -253,9 +253,9 @@ public class Enemy : MonoBehaviour
                 {
                     main.matouDigigold = true;
                 }
-                // The stage ends when the last counted enemy dies. Uncounted enemies can still
-                // exist at that moment.
-                if (mainB.temInimigos == 0)
+                // Outside tag battles, the stage ends when the last counted enemy dies. Uncounted
+                // enemies can still exist at that moment.
+                if (mainB.temInimigos == 0 && mainB.tagBattle == false)
                 {
                     mainB.fimfase = true;
                 }
@@ -318,7 +318,7 @@ public class Enemy : MonoBehaviour
             {
                 chamaNumero(1);
             }
-            if (HP <= 0)
+            if (HP <= 0 && janimou == false)
             {
 				if (mainB.tagBattle)
 				{
@@ -338,7 +338,7 @@ public class Enemy : MonoBehaviour
                 {
                     main.matouDigigold = true;
                 }
-                if (mainB.temInimigos == 0)
+                if (mainB.temInimigos == 0 && mainB.tagBattle == false)
                 {
                     mainB.fimfase = true;
                 }
@@ -483,7 +483,7 @@ public class Enemy : MonoBehaviour
                 HP--;
             }
             // A burn that brings HP to 0 or below kills the enemy as a hit does.
-            if(HP <=0)
+            if(HP <=0 && janimou == false)
 			{
 				morre();
 			}
@@ -501,8 +501,8 @@ public class Enemy : MonoBehaviour
 
     public virtual IEnumerator animacaoMorte()
     {
-        // janimou guards against a second explosion sequence if several hits land on the same
-        // frame.
+        // janimou is set at the first death, so a second hit in the same frame neither runs the
+        // death again nor starts a second explosion sequence.
         if (janimou == false)
         {
             janimou = true;
@@ -561,7 +561,7 @@ public class Enemy : MonoBehaviour
         {
             chamaNumero(1);
         }
-        if (HP <= 0)
+        if (HP <= 0 && janimou == false)
         {
             morre();
         }

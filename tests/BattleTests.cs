@@ -128,7 +128,8 @@ public class BattleTests : GameTest
 
         Player.Click(botao.gameObject);                       // a normal shot costs 10 SP
         Assert.Equal(40f, mainB.SP);
-        Player.Touch(GameObject.Find("enemy0"), GameObject.FindGameObjectsWithTag("tiroBatalha")[0]);   // 1 + 10/5 = 3 damage
+        Player.Touch(GameObject.Find("enemy0"), GameObject.FindGameObjectsWithTag("tiroBatalha")[0],   // 1 + 10/5 = 3 damage,
+            Scene.Create("shot2").Tagged("tiroBatalha"));                                              // and a second shot that frame
         Player.Frame();
         Assert.Null(GameObject.Find("enemy0"));
         Assert.Equal(1, mainB.temInimigos);
@@ -413,6 +414,14 @@ public class BattleTests : GameTest
         Assert.Equal(12, mainB.HP);
         Assert.Equal(4, main.power);
         Assert.Equal("normal", main.tiro1);
+
+        var enemy = Scene.Create<Enemy>("enemy");
+        enemy.HP = 1;
+        enemy.danoPref = Prefab("dano", "Untagged", typeof(DanoUI));
+        Player.Seconds(1);                                    // past mainB's start-up second
+        Player.Touch(enemy.gameObject, Scene.Create("coragem").Tagged("coragem"));   // the last enemy falls to the courage boost
+        Assert.Equal(1, invocadorDeMonstrosDireita.pontos);
+        Assert.False(mainB.fimfase);                          // a tag battle has no stage end
     }
 }
 
