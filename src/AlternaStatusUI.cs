@@ -39,8 +39,8 @@ public class AlternaStatusUI : UnityEngine.MonoBehaviour
 		
 		// Button press feedback: scaled to 0.8, restored after 0.1 s.
 		Invoke("animacao", 0.1f);
-		// Clicks within 0.5 s are ignored, but a longer animation can still be started again by a
-		// later click.
+		// Clicks within 0.5 s are ignored, and a later click plays the sound but starts no swap
+		// until the running one has finished.
 		if(evitarmuitoclick)
 			{
 				audio.Play();
@@ -101,10 +101,10 @@ public class AlternaStatusUI : UnityEngine.MonoBehaviour
 				
 							}
 	                    
+		            // Runs only after the whole swap has finished, because the coroutine yields above
+		            // it.
+		            clicaUmaVez = true;
 	                }
-	            // Runs only after the whole swap has finished, because the coroutine yields above
-	            // it.
-	            clicaUmaVez = true;
 			}
 	}
 	

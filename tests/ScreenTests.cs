@@ -51,6 +51,16 @@ public class ScreenTests : GameTest
         Player.Seconds(1);
         Assert.Equal(1.458f, a.transform.localScale.x);
         Assert.Equal(0, b.transform.localScale.x);
+
+        ui.velocidade = 0.05f;                                // a swap of about 2 s: clicks at 0.6 s and 1.2 s start none
+        Player.Click(ui.gameObject);
+        Player.Seconds(0.6f);
+        Player.Click(ui.gameObject);
+        Player.Seconds(0.6f);
+        Player.Click(ui.gameObject);
+        Player.Seconds(5);
+        Assert.Equal(0, a.transform.localScale.x);
+        Assert.Equal(1.458f, b.transform.localScale.x);
     }
 
     [Fact]
