@@ -895,9 +895,9 @@ public class DigivicePenDrive : MonoBehaviour
             main.hp = main.hp + 10;
         }
         // Saves after every tap, even when no branch matched. OnMouseDown also calls main.Save
-        // right after StartCoroutine, which returns at the first yield. That earlier save holds
-        // the new nome but not the new stage or stats, so this later save is the one that records
-        // them.
+        // right after StartCoroutine, which returns at the first yield. main.Save keeps only the
+        // slot's stats, so that earlier save still holds the old ones, and this later save is the
+        // one that records the new ones.
         main.Save();
     }
 
